@@ -1,0 +1,70 @@
+using System.Runtime.InteropServices;
+using System.Xml;
+
+namespace StdPlatBE100
+{
+    /// <summary>
+    /// One indicator and category pair, the unit stored in StdBEIDUCategorias and serialised as
+    /// IdIDU and Category child elements.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("38653BE0-3D85-4A56-ADD4-45A8A26EBB57")]
+    [ComVisible(true)]
+    public class StdBEIDUCategoria : IStdBEIDUCategoria
+    {
+        private const string XML_IDINDICADOR = "IdIDU";
+
+        private const string XML_CATEGORIA = "Category";
+
+        private string m_strIdIndicador = "";
+
+        private string m_strCategoria = "";
+
+        public string IdIndicador
+        {
+            get
+            {
+                return m_strIdIndicador;
+            }
+            set
+            {
+                m_strIdIndicador = value;
+            }
+        }
+
+        public string Categoria
+        {
+            get
+            {
+                return m_strCategoria;
+            }
+            set
+            {
+                m_strCategoria = value;
+            }
+        }
+
+        /// <summary>
+        /// Missing child elements yield whatever XmlGetElementValue returns for an absent path;
+        /// there is no defaulting here.
+        /// </summary>
+        internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
+        {
+            string strParent2 = strParent + "/" + strSelf;
+            m_strIdIndicador = StdXmlHelper.XmlGetElementValue(objXmlDoc, strParent2 + "/IdIDU");
+            m_strCategoria = StdXmlHelper.XmlGetElementValue(objXmlDoc, strParent2 + "/Category");
+        }
+
+        /// <summary>
+        /// The wrapper element is created before its two children because they are added beneath
+        /// its path.
+        /// </summary>
+        internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
+        {
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
+            string strParent2 = strParent + "/" + strSelf;
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent2, XML_IDINDICADOR, m_strIdIndicador);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent2, XML_CATEGORIA, m_strCategoria);
+        }
+    }
+}

@@ -1,0 +1,214 @@
+using Primavera.Platform.Collections;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Reflection;
+using System.Xml;
+
+namespace StdPlatBE100
+{
+    /// <summary>
+    /// Collection of indicator categories keyed by "[IdIndicador].[Categoria]", kept in insertion
+    /// order; the default member lets callers index it through Edita.
+    /// </summary>
+    [DefaultMember("Edita")]
+    public class StdBEIDUCategorias : IEnumerable
+    {
+        private const string XML_CATEGORIAS = "Categories";
+
+        private const string XML_CATEGORY = "Category";
+
+        private PrimaveraOrderedDictionary m_objCol = null;
+
+        public StdBEIDUCategorias()
+        {
+            m_objCol = new PrimaveraOrderedDictionary();
+        }
+
+        ~StdBEIDUCategorias()
+        {
+            m_objCol = null;
+        }
+
+        public int NumItens
+        {
+            get
+            {
+                return ((OrderedDictionary)m_objCol).Count;
+            }
+        }
+
+        /// <summary>
+        /// Returns null rather than throwing when the index or key is unknown, so callers test for
+        /// null instead of catching.
+        /// </summary>
+        public StdBEIDUCategoria GetEdita(object vntIndex)
+        {
+            StdBEIDUCategoria result;
+            try
+            {
+                result = (StdBEIDUCategoria)m_objCol.GetItem(vntIndex);
+            }
+            catch
+            {
+                result = null;
+            }
+            return result;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return ((OrderedDictionary)m_objCol).Values.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Example: indicator "IDU1" and category "Sales" give the key "[IDU1].[Sales]". Existe and
+        /// Insere both depend on this exact format.
+        /// </summary>
+        public string BuildKey(string strIdIndicador, string strCategoria)
+        {
+            return "[" + strIdIndicador + "].[" + strCategoria + "]";
+        }
+
+        /// <summary>
+        /// Returns 1 when any item matches either the indicator or the category, and 0 otherwise;
+        /// it is not a position in the collection.
+        /// </summary>
+        public int GetIndex(string strIdIndicador, string strCategoria)
+        {
+            int num = 0;
+            foreach (StdBEIDUCategoria item in ((OrderedDictionary)m_objCol).Values)
+            {
+                if (item.IdIndicador == strIdIndicador || item.Categoria == strCategoria)
+                {
+                    num++;
+                    break;
+                }
+            }
+            return num;
+        }
+
+        /// <summary>
+        /// Adding the same indicator and category pair twice throws, because OrderedDictionary
+        /// rejects duplicate keys.
+        /// </summary>
+        public void Insere(StdBEIDUCategoria objElemento)
+        {
+            string key = BuildKey(objElemento.IdIndicador, objElemento.Categoria);
+            ((OrderedDictionary)m_objCol).Add(key, objElemento);
+        }
+
+        public void InsereNovo(string strIdIndicador, string strCategoria)
+        {
+            StdBEIDUCategoria stdBEIDUCategoria = new StdBEIDUCategoria();
+            stdBEIDUCategoria.IdIndicador = strIdIndicador;
+            stdBEIDUCategoria.Categoria = strCategoria;
+            Insere(stdBEIDUCategoria);
+            stdBEIDUCategoria = null;
+        }
+
+        /// <summary>
+        /// The argument must be a boxed int position; passing a string key here fails on the cast.
+        /// </summary>
+        public void Remove(object vntIndex)
+        {
+            m_objCol.RemoveItem((int)vntIndex);
+        }
+
+        /// <summary>
+        /// Replaces the dictionary rather than clearing it, so enumerators taken earlier keep
+        /// seeing the old items.
+        /// </summary>
+        public void RemoveTodos()
+        {
+            m_objCol = null;
+            m_objCol = new PrimaveraOrderedDictionary();
+        }
+
+        public bool Existe(string strIdIndicador, string strCategoria)
+        {
+            bool result = false;
+            StdBEIDUCategoria stdBEIDUCategoria = null;
+            try
+            {
+                stdBEIDUCategoria = GetEdita(BuildKey(strIdIndicador, strCategoria));
+                result = stdBEIDUCategoria != null;
+            }
+            catch
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Clears the collection first, so a reload never merges with existing items. Each child
+        /// element of strRootName/strParent becomes one category.
+        /// </summary>
+        internal void FromXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
+        {
+            XmlNodeList xmlNodeList = null;
+            XmlElement xmlElement = null;
+            StdBEIDUCategoria stdBEIDUCategoria = null;
+            string text = "";
+            RemoveTodos();
+            text = strRootName + "/" + strParent;
+            xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, text);
+            int num = 0;
+            checked
+            {
+                while (num <= xmlNodeList.Count - 1)
+                {
+                    xmlElement = (XmlElement)xmlNodeList.Item(num);
+                    stdBEIDUCategoria = new StdBEIDUCategoria();
+                    // The child is read through a path built from its element name, so sibling
+                    // categories with the same name all resolve to the first one's values.
+                    stdBEIDUCategoria.FromXmlDoc(objXmlDoc, text, xmlElement.Name);
+                    Insere(stdBEIDUCategoria);
+                    stdBEIDUCategoria = null;
+                    xmlElement = null;
+                    num++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the container element first, because each category is appended beneath that path.
+        /// </summary>
+        internal void ToXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
+        {
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
+            int num = 1;
+            checked
+            {
+                foreach (StdBEIDUCategoria item in (IEnumerable)this)
+                {
+                    item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_CATEGORY);
+                    num++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Joins category names with the separator, for example "A, B". Returns an empty string for
+        /// an empty collection or if enumeration fails.
+        /// </summary>
+        public string CategoriasExtenso(string strSeparador = ", ")
+        {
+            string result = "";
+            try
+            {
+                result = "";
+                foreach (StdBEIDUCategoria item in (IEnumerable)this)
+                {
+                    result = ((result != "") ? (result + strSeparador + item.Categoria) : item.Categoria);
+                }
+                return result;
+            }
+            catch
+            {
+                result = "";
+                return result;
+            }
+        }
+    }
+}

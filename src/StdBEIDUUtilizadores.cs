@@ -1,0 +1,148 @@
+using System;
+using System.Xml;
+using Microsoft.VisualBasic;
+using Primavera.Platform.Collections;
+
+namespace StdPlatBE100
+{
+	/// <summary>
+	/// Indicator users keyed as "[indicator].[user]" by BuildKey, so one indicator cannot hold the
+	/// same user twice.
+	/// </summary>
+	[System.Reflection.DefaultMember("Edita")]
+	public class StdBEIDUUtilizadores : System.Collections.IEnumerable
+	{
+		private PrimaveraOrderedDictionary m_objCol = null;
+		private const string XML_UTILIZADOR = "User";
+
+		public StdBEIDUUtilizador GetEdita(object vntIndex)
+		{
+			StdBEIDUUtilizador result;
+			try
+			{
+                result = (StdBEIDUUtilizador)m_objCol.GetItem(vntIndex);
+			}
+			catch
+			{
+				result = null;
+			}
+			return result;
+		}
+
+		public int NumItens
+		{
+			get
+			{
+				return m_objCol.Count;
+			}
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return m_objCol.Values.GetEnumerator();
+		}
+
+		/// <summary>
+		/// For example, "IND1" and "joe" give "[IND1].[joe]".
+		/// </summary>
+		public string BuildKey(string strIdIndicador, string strUtilizador)
+		{
+			return "[" + strIdIndicador + "]" + "." + "[" + strUtilizador + "]";
+		}
+
+		public void Insere(StdBEIDUUtilizador objElemento)
+		{
+			m_objCol.Add(BuildKey(objElemento.IdIndicador, objElemento.Utilizador), objElemento);
+		}
+
+		public void InsereNovo(string strIdIndicador, string strPerfil, string strUtilizador, bool blnActivo, bool blnMonitorNegocios)
+		{
+			StdBEIDUUtilizador stdBEIDUUtilizador = new StdBEIDUUtilizador();
+			stdBEIDUUtilizador.IdIndicador = strIdIndicador;
+			stdBEIDUUtilizador.Perfil = strPerfil;
+			stdBEIDUUtilizador.Utilizador = strUtilizador;
+			stdBEIDUUtilizador.Activo = blnActivo;
+			stdBEIDUUtilizador.NoMonitorNegocios = blnMonitorNegocios;
+			Insere(stdBEIDUUtilizador);
+		}
+
+		public void Remove(object vntIndex)
+		{
+			m_objCol.RemoveItem((int)vntIndex);
+		}
+
+		public void RemoveTodos()
+		{
+			m_objCol = null;
+			m_objCol = new PrimaveraOrderedDictionary();
+		}
+
+		/// <summary>
+		/// Builds a comma-separated list of user names in insertion order without a trailing comma,
+		/// for example "ana,joe". An empty collection returns "".
+		/// </summary>
+		public string Extenso()
+		{
+			string text = "";
+			var string_ = new System.Text.StringBuilder();
+			foreach (StdBEIDUUtilizador item in m_objCol.Values)
+			{
+				string_.Append(item.Utilizador + ",");
+			}
+			string text2 = string_.ToString();
+			// Removes the trailing comma appended by the loop; the string is only non-empty when
+			// at least one user was appended.
+			if (System.Convert.ToDouble(Strings.Len(text2)) > 0)
+            {
+                text = text2.Substring(0, System.Math.Min(Strings.Len(text2) - 1, text2.Length));
+            }
+			return text;
+		}
+
+		/// <summary>
+		/// Clears the collection first, so the result holds exactly the User_n children under
+		/// root/parent. Each child reads its own fields through its element name.
+		/// </summary>
+		internal void FromXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
+		{
+			XmlNodeList xmlNodeList = null;
+			XmlElement xmlElement = null;
+			StdBEIDUUtilizador stdBEIDUUtilizador = null;
+			string text = "";
+			RemoveTodos();
+			text = strRootName + "/" + strParent;
+			xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, text);
+			int num = 0;
+			while (num <= xmlNodeList.Count - 1)
+			{
+				xmlElement = (XmlElement)xmlNodeList.Item(num);
+				stdBEIDUUtilizador = new StdBEIDUUtilizador();
+				stdBEIDUUtilizador.FromXmlDoc(objXmlDoc, text, xmlElement.Name);
+				Insere(stdBEIDUUtilizador);
+				stdBEIDUUtilizador = null;
+				xmlElement = null;
+				num++;
+			}
+		}
+
+		/// <summary>
+		/// Always writes the parent element, even with no items, and numbers the children User_1,
+		/// User_2 and so on in enumeration order.
+		/// </summary>
+		internal void ToXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
+		{
+			StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
+			int num = 1;
+			foreach (StdBEIDUUtilizador item in this)
+			{
+				item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "User_" + num);
+				num++;
+			}
+		}
+
+		public StdBEIDUUtilizadores()
+		{
+			m_objCol = new PrimaveraOrderedDictionary();
+		}
+	}
+}
