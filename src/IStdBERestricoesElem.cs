@@ -42,6 +42,6 @@ namespace StdPlatBE100
         // Cláusula adicional para os mapas
         [DispId(14)] string ClausulaAdicionalMapas { get; set; }
         // Da se a restrição é válida
-        [DispId(15)] bool ValidaDados(ref string strErros, StdBE100.StdBETipos.EnumGlobalCultures enuCultura = StdBE100.StdBETipos.EnumGlobalCultures.mvgcPortuguesPortugal);
+        [DispId(15)] bool ValidaDados(ref string strErros, StdBE100.StdBETipos.EnumGlobalCultures enuCultura = StdBE100.StdBETipos.EnumGlobalCultures.tgcPortuguesPortugal);
     }
 }

@@ -423,7 +423,7 @@ namespace StdPlatBE100
 		/// Each ...Extenso method returns the localized "ADM" resource text for the current enum
 		/// value. Any value not handled falls back to the same shared resource, 3906.
 		/// </summary>
-		public string TipoExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string TipoExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			if (m_enuTipo == StdBETipos.EnumTipoAlertaUtilizador.taduLista)
 			{
@@ -436,7 +436,7 @@ namespace StdPlatBE100
 			return Primavera.Platform.Globalizacao.StdGlobalizacao.StdGlobal_DaResString("ADM", 3906, (int)enuCultura);
 		}
 
-		public string TipoNotificacoesExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string TipoNotificacoesExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			switch (m_enuTipoNotificacoes)
 			{
@@ -457,7 +457,7 @@ namespace StdPlatBE100
 		/// Unlike the other ...Extenso methods this has no fallback, so an unhandled publication
 		/// type returns an empty string.
 		/// </summary>
-		public string TipoPublicacaoExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string TipoPublicacaoExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			string text = System.String.Empty;
 			switch (m_enuTipoPublicacao)
@@ -475,7 +475,7 @@ namespace StdPlatBE100
 			return text;
 		}
 
-		public string ModoExecucaoExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string ModoExecucaoExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			if (m_enuModoExecucao == StdBETipos.EnumModoExecucaoAlertaUtilizador.meaduCalendarizada)
 			{
@@ -488,7 +488,7 @@ namespace StdPlatBE100
 			return Primavera.Platform.Globalizacao.StdGlobalizacao.StdGlobal_DaResString("ADM", 3906, (int)enuCultura);
 		}
 
-		public string DisponibilidadeExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string DisponibilidadeExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			if (m_enuDisponibilidade == StdBETipos.EnumTipoDisponibilidade.tdPrivada)
 			{
@@ -501,7 +501,7 @@ namespace StdPlatBE100
 			return Primavera.Platform.Globalizacao.StdGlobalizacao.StdGlobal_DaResString("ADM", 3906, (int)enuCultura);
 		}
 
-		public string PrioridadeExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+		public string PrioridadeExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
 		{
 			switch (m_enuPrioridade)
 			{
@@ -633,7 +633,7 @@ namespace StdPlatBE100
 			XmlDocument xmlDocument = null;
 			StdBEADU stdBEADU = new StdBEADU();
 			stdBEADU.EmModoEdicao = false;
-			stdBEADU.Id = StdPlatBEFuncs.GetGUID(bExtendido: true);
+			stdBEADU.Id = StdPlatBEFuncs.GetGUID(bSeparadores: true);
 			// Appends " (2)" and truncates to 100 characters. For example, a 98-character name
 			// gives 102 characters, cut back to 100, so the suffix ends up as " (".
 			stdBEADU.Nome = (this.Nome + " (2)").Substring(0, System.Math.Min(100, (this.Nome + " (2)").Length));

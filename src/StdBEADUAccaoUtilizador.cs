@@ -65,7 +65,7 @@ namespace StdPlatBE100
         /// </summary>
         internal void ToXmlDoc(System.Xml.XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
             string xmlNode = strParent + "/" + strSelf;
 
             var el = StdXmlHelper.XmlGetElement(objXmlDoc, xmlNode);

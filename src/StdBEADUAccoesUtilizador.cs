@@ -159,7 +159,7 @@ namespace StdPlatBE100
         /// </summary>
         internal void ToXmlDoc(System.Xml.XmlDocument objXmlDoc, string strRootName, string strParent)
         {
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
 
             int iCount = 1;
             foreach (StdBEADUAccaoUtilizador pa in this)

@@ -160,7 +160,7 @@ namespace StdPlatBE100
         /// </summary>
         internal void ToXmlDoc(System.Xml.XmlDocument objXmlDoc, string strRootName, string strParent)
         {
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
 
             int iCount = 1;
             foreach (StdBEADUCampoSMS campo in this)

@@ -133,7 +133,7 @@ namespace StdPlatBE100
 
             if (Strings.Len(strParent) > 0)
             {
-                StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf);
+                StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
                 xmlNode = strParent + "/" + strSelf;
             }
             else
@@ -146,7 +146,7 @@ namespace StdPlatBE100
 
             // The Post-Execution element has to exist before notification and publish are written,
             // because both are added as its children.
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, xmlNode, "Post-Execution");
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, xmlNode, "Post-Execution", "");
             this.ConfiguracoesNotificacao.ToXmlDoc(objXmlDoc, xmlNode + "/Post-Execution", "Notification");
             this.ConfiguracoesPublicacao.ToXmlDoc(objXmlDoc, xmlNode + "/Post-Execution", "Publish");
 

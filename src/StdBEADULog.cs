@@ -550,7 +550,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o Tipo por extenso.
         /// </summary>
-        public string TipoExtenso( StdBETipos.EnumGlobalCultures enuCultura)
+        public string TipoExtenso( StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
         {
             // The resource ids belong to the "ADM" module table, and the culture is passed on as
             // its integer enum value; a new alert type needs its own case here or it is shown with
@@ -572,7 +572,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o tipo de notificações por extenso.
         /// </summary>
-        public string TipoNotificacoesExtenso( StdBETipos.EnumGlobalCultures enuCultura )
+        public string TipoNotificacoesExtenso( StdBE100.StdBETipos.EnumGlobalCultures enuCultura )
         {
             // Each notification kind maps to its own "ADM" resource id; tnaduTodas has its own
             // text and is not composed from the Email and SMS entries.
@@ -599,7 +599,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o tipo de operação do log por extenso.
         /// </summary>
-        public string TipoOperacaoExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+        public string TipoOperacaoExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
         {
             // The two cleanup operations map to adjacent resource ids 10231 and 10232, while a
             // normal execution uses 9061.
@@ -624,7 +624,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o modo de execução por extenso.
         /// </summary>
-        public string ModoExecucaoExtenso(StdBETipos.EnumGlobalCultures enuCultura)
+        public string ModoExecucaoExtenso(StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
         {
             // Only the manual and scheduled modes are translated; any other mode falls through to
             // the unknown text.

@@ -431,7 +431,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o Tipo por extenso.
         /// </summary>
-        public string TipoExtenso( StdBETipos.EnumGlobalCultures enuCultura)
+        public string TipoExtenso( StdBE100.StdBETipos.EnumGlobalCultures enuCultura)
         {
             // These are the same resource ids as in the log class's TipoExtenso; if either mapping
             // changes, change both so the two objects keep showing the same text.
@@ -452,7 +452,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Devolve o tipo de notificações por extenso.
         /// </summary>
-        public string TipoNotificacoesExtenso( StdBETipos.EnumGlobalCultures enuCultura )
+        public string TipoNotificacoesExtenso( StdBE100.StdBETipos.EnumGlobalCultures enuCultura )
         {
             // These are the same ids as the log class's notification mapping; the two should be
             // kept identical.

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 using StdBE100;
 
-using Globalizacao = Drarotro.Platform.Globalizacao.StdGlobalizacao;
+using Globalizacao = Primavera.Platform.Globalizacao.StdGlobalizacao;
 
 namespace StdPlatBE100
 {

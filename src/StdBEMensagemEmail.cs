@@ -31,7 +31,7 @@ namespace StdPlatBE100
         /// Tentativas is a plain counter that this class neither limits nor updates.
         /// </summary>
         private int m_intTentativas = 0;
-        private StdBE100.StdBETipos.EnumFormatoMensagemEmail m_enuFormato = StdBE100.StdBETipos.EnumFormatoMensagemEmail.tfmEmailTexto;
+        private StdBETipos.EnumFormatoMensagemEmail m_enuFormato = StdBETipos.EnumFormatoMensagemEmail.tfmEmailTexto;
         /// <summary>
         /// Attachments are held as a single string. Any list format is up to the callers.
         /// </summary>
@@ -99,7 +99,7 @@ namespace StdPlatBE100
             set { m_intTentativas = value; }
         }
 
-        public StdBE100.StdBETipos.EnumFormatoMensagemEmail Formato
+        public StdBETipos.EnumFormatoMensagemEmail Formato
         {
             get { return m_enuFormato; }
             set { m_enuFormato = value; }

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Primavera.Extensibility.BusinessEntities;
-using Primavera.Extensibility.Base;
 
 namespace StdPlatBE100
 {

@@ -31,7 +31,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Defaults to an informative notification when Tipo is not set.
         /// </summary>
-        private StdBETipos.TipoNotificacao m_strTipo = StdBETipos.TipoNotificacao.tpNotificacao_Informativa;
+        private StdBETipos.TipoNotificacao m_strTipo = StdBETipos.TipoNotificacao.TN_Info;
         private Image m_imgCustomIcon;
 
         #endregion Variáveis Privadas

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Primavera.Extensibility.BusinessEntities;
 
 
 namespace StdPlatBE100

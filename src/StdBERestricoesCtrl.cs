@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Primavera.Extensibility.BusinessEntities;
 using UpgradeHelpers.Spread;
 
 namespace StdPlatBE100

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Primavera.Extensibility.BusinessEntities;
 using static StdBE100.StdBETipos;
-using Primavera.Extensibility.Base;
 using Primavera.Platform.Globalizacao;
 using Microsoft.VisualBasic;
 using Primavera.Platform.Collections;
@@ -250,7 +248,7 @@ namespace StdPlatBE100
         /// each followed by a newline. It returns false if any is missing. strErros is always reset
         /// first, so earlier content is lost.
         /// </summary>
-        public bool ValidaDados(ref string strErros, EnumGlobalCultures enuCultura = EnumGlobalCultures.ECG_PT_PT)
+        public bool ValidaDados(ref string strErros, EnumGlobalCultures enuCultura = EnumGlobalCultures.tgcPortuguesPortugal)
         {
             bool funcValidaDados = false;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-using Primavera.Extensibility.BusinessEntities;
 using Primavera.Platform.Collections;
 
 namespace StdPlatBE100

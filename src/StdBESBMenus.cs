@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Primavera.Extensibility.BusinessEntities;
 using Primavera.Platform.Collections;
 
 namespace StdPlatBE100

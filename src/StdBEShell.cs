@@ -137,10 +137,10 @@ namespace StdPlatBE100
             get { return m_objModulos; }
         }
 
-        public StdBETipos.EnumCrVersaoMotor VersaoMotorImpressao
+        public StdBE100.StdBETipos.EnumCrVersaoMotor VersaoMotorImpressao
         {
             // Always reports tvm1050, and assignments are ignored.
-            get { return StdBETipos.EnumCrVersaoMotor.tvm1050; }
+            get { return StdBE100.StdBETipos.EnumCrVersaoMotor.tvm1050; }
             set { ;}
         }
 

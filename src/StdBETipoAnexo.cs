@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Primavera.Extensibility.BusinessEntities;
 using Primavera.Platform.Collections;
 
 namespace StdPlatBE100

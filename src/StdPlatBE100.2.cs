@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.XPath;
-using StdBETipos;
+using static StdPlatBE100.StdBETipos;
 using Primavera.Platform.Collections;
 
 
