@@ -625,8 +625,7 @@ namespace StdPlatBE100
 		}
 
 		/// <summary>
-		/// Deep copy under a new extended GUID. Every child item is re-keyed to the new Id, except
-		/// categories, which keep the source IdAlerta.
+		/// Deep copy under a new extended GUID. Every child item is re-keyed to the new Id.
 		/// </summary>
 		public StdBEADU Clona()
 		{
@@ -687,7 +686,7 @@ namespace StdPlatBE100
 			}
 			foreach (StdBEADUCategoria categoria in Categorias)
 			{
-				stdBEADU.Categorias.InsereNovo(categoria.IdAlerta, categoria.Categoria);
+				stdBEADU.Categorias.InsereNovo(stdBEADU.Id, categoria.Categoria);
 			}
 			return stdBEADU;
 		}

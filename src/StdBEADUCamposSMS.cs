@@ -144,10 +144,7 @@ namespace StdPlatBE100
                 elementoTemp = (System.Xml.XmlElement)lstElementos.Item(count);
 
                 PlaceHolder = new StdBEADUCampoSMS();
-                // The path is narrowed by the Name attribute. ToXmlDoc writes no Name attribute,
-                // so round-tripped elements give [@Name=''] and only match if that attribute
-                // resolves.
-                PlaceHolder.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name + "[@Name='" + elementoTemp.GetAttribute("Name") + "']");
+                PlaceHolder.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
                 this.Insere(PlaceHolder);
 
                 PlaceHolder = null;

@@ -806,9 +806,7 @@ namespace StdPlatBE100
             //Categorias
             foreach (StdBEIDUCategoria objCategoria in this.Categorias)
             {
-                // Unlike the other collections, categories keep the source row's IdIndicador
-                // rather than the clone's new Id.
-                objIDU.Categorias.InsereNovo(objCategoria.IdIndicador, objCategoria.Categoria);
+                objIDU.Categorias.InsereNovo(objIDU.Id, objCategoria.Categoria);
             }
 
             return objIDU;

@@ -159,9 +159,7 @@ namespace StdPlatBE100
             {
                 objNode = (XmlElement)objNodes.Item(i);
                 objCampo = new StdBEIDUCampoSMS();
-                // Each child is re-selected by element name plus its Name attribute. ToXmlDoc
-                // writes no Name attribute, so that predicate is built on an empty value.
-                objCampo.FromXmlDoc(objXmlDoc, strQuery, objNode.Name + "[@Name='" + objNode.GetAttribute("Name") + "']");
+                objCampo.FromXmlDoc(objXmlDoc, strQuery, objNode.Name);
                 Insere(objCampo);
                 objCampo = null;
                 objNode = null;

@@ -70,19 +70,19 @@ namespace StdPlatBE100
         }
 
         /// <summary>
-        /// Returns 1 when any item matches either the indicator or the category, and 0 otherwise;
-        /// it is not a position in the collection.
+        /// Zero-based position of the pair in insertion order; when the pair is absent the result
+        /// equals NumItens.
         /// </summary>
         public int GetIndex(string strIdIndicador, string strCategoria)
         {
             int num = 0;
             foreach (StdBEIDUCategoria item in ((OrderedDictionary)m_objCol).Values)
             {
-                if (item.IdIndicador == strIdIndicador || item.Categoria == strCategoria)
+                if (item.IdIndicador == strIdIndicador && item.Categoria == strCategoria)
                 {
-                    num++;
                     break;
                 }
+                num++;
             }
             return num;
         }
@@ -160,8 +160,6 @@ namespace StdPlatBE100
                 {
                     xmlElement = (XmlElement)xmlNodeList.Item(num);
                     stdBEIDUCategoria = new StdBEIDUCategoria();
-                    // The child is read through a path built from its element name, so sibling
-                    // categories with the same name all resolve to the first one's values.
                     stdBEIDUCategoria.FromXmlDoc(objXmlDoc, text, xmlElement.Name);
                     Insere(stdBEIDUCategoria);
                     stdBEIDUCategoria = null;
@@ -182,7 +180,7 @@ namespace StdPlatBE100
             {
                 foreach (StdBEIDUCategoria item in (IEnumerable)this)
                 {
-                    item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_CATEGORY);
+                    item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_CATEGORY + "_" + num);
                     num++;
                 }
             }
