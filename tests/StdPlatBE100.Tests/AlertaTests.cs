@@ -1,5 +1,6 @@
 using System;
 using Xunit;
+using Culturas = StdBE100.StdBETipos.EnumGlobalCultures;
 
 namespace StdPlatBE100.Tests
 {
@@ -122,6 +123,102 @@ namespace StdPlatBE100.Tests
 			Assert.Equal((1, 1), (objAlerta.GetIndex("A1", "Vendas"), objIndicador.GetIndex("I1", "Vendas")));
 			Assert.Equal((0, 0), (objAlerta.GetIndex("A1", "Stocks"), objIndicador.GetIndex("I1", "Stocks")));
 			Assert.Equal((2, 2), (objAlerta.GetIndex("A2", "Vendas"), objIndicador.GetIndex("I2", "Vendas")));
+		}
+
+		[Fact]
+		public void ListasFilhas_ChaveiamJuntamEAssinalamValoresVazios()
+		{
+			StdBEADUPerfis objPerfis = new StdBEADUPerfis();
+			objPerfis.InsereNovo("A1", "Compras", "C", true, false);
+			objPerfis.InsereNovo("A1", "Vendas", "V", true, false);
+			Assert.Equal("[A1].[Vendas]", objPerfis.BuildKey("A1", "Vendas"));
+			Assert.Equal("V", objPerfis.GetEdita("[A1].[Vendas]").PerfilLocal);
+			Assert.Equal(("Compras,Vendas", "C,V"), (objPerfis.Extenso(), objPerfis.ExtensoLocal()));
+			Assert.Throws<ArgumentException>(() => objPerfis.InsereNovo("A1", "Vendas", "", false, false));
+
+			StdBEADUUtilizadores objUtilizadores = new StdBEADUUtilizadores();
+			objUtilizadores.InsereNovo("A1", "Compras", "ana", true, false);
+			objUtilizadores.InsereNovo("A1", "Compras", "rui", true, false);
+			Assert.Equal(("ana,rui", "Compras"), (objUtilizadores.Extenso(), objUtilizadores.GetEdita("[A1].[rui]").Perfil));
+
+			StdBEADUParametros objParametros = new StdBEADUParametros();
+			objParametros.InsereNovo("A1", "L1", "@A", "1");
+			Assert.False(objParametros.ExistemElementosSemValor());
+			objParametros.InsereNovo("A1", "L1", "@B", "");
+			Assert.True(objParametros.ExistemElementosSemValor());
+			Assert.Equal("1", objParametros.GetEdita("[A1].[L1].[@A]").Valor);
+
+			StdBEADUCategorias objCategorias = new StdBEADUCategorias();
+			objCategorias.InsereNovo("A1", "Stocks");
+			objCategorias.InsereNovo("A1", "Vendas");
+			Assert.True(objCategorias.Existe("A1", "Vendas") && !objCategorias.Existe("A2", "Vendas"));
+			Assert.Equal("Stocks | Vendas", objCategorias.CategoriasExtenso(" | "));
+
+			StdBEADUCamposSMS objCampos = new StdBEADUCamposSMS();
+			objCampos.InsereNovo("Artigo", "Artigo", "Cod");
+			Assert.Equal("Cod", objCampos.GetEdita(objCampos.BuildKey("Artigo", "Artigo")).Alias);
+			objCampos.InsereNovo("Artigo", "");
+			Assert.True(objCampos.ExistemElementosSemValor());
+
+			StdBEADUAccoesUtilizador objAccoes = new StdBEADUAccoesUtilizador();
+			objAccoes.InsereNovo(StdBETipos.EnumADUTipoPostAction.taduFDU, "F1");
+			Assert.NotNull(objAccoes.GetEdita("[F1].[FDU]"));
+			Assert.False(objAccoes.ExistemElementosSemValor());
+			objAccoes.InsereNovo(StdBETipos.EnumADUTipoPostAction.taduPDU, "");
+			Assert.True(objAccoes.ExistemElementosSemValor());
+
+			StdBEADUOperacoesExt objOperacoes = new StdBEADUOperacoesExt();
+			objOperacoes.InsereNovo(StdBETipos.EnumTipoOperacaoExtAlertasUtilizador.topextaduSUBMENU, "S1");
+			objOperacoes.InsereNovo(StdBETipos.EnumTipoOperacaoExtAlertasUtilizador.topextaduCOMANDO, "S1");
+			Assert.Equal("S1", objOperacoes.GetEdita("[S1].[COMANDO]").IdOperacao);
+			objOperacoes.Remove(0);
+			Assert.Null(objOperacoes.GetEdita("[S1].[SUBMENU]"));
+		}
+
+		[Fact]
+		public void Listas_DeAlertasLogsEResultados()
+		{
+			StdBEADUs objAlertas = new StdBEADUs();
+			objAlertas.Insere(new StdBEADU { Id = "A1" });
+			objAlertas.Insere(new StdBEADU { Id = "A2", Nome = "Segundo" });
+			Assert.Equal("Segundo", objAlertas.GetEdita("A2").Nome);
+			Assert.Same(objAlertas.GetEdita("A2"), objAlertas.GetEdita(1));
+
+			StdBEADULogs objLogs = new StdBEADULogs();
+			objLogs.Insere(new StdBEADULog { Id = "L1" });
+			Assert.Equal(("L1", 1), (objLogs.GetEdita("L1").Id, objLogs.NumItens));
+			Assert.Throws<ArgumentException>(() => objLogs.Insere(new StdBEADULog { Id = "L1" }));
+
+			StdBEADUResultados objResultados = new StdBEADUResultados();
+			string[] arrCategorias = { "Stocks", "Vendas", "STOCKS", "Compras", "vendas" };
+			for (int i = 0; i < arrCategorias.Length; i++)
+			{
+				objResultados.Insere(new StdBEADUResultado { Id = "R" + i, Categoria = arrCategorias[i] });
+			}
+			Assert.Equal(new[] { "", "Stocks", "Vendas", "Compras" }, objResultados.ListaCategorias());
+			objResultados.Remove(0);
+			Assert.Equal("R1", objResultados.GetEdita(0).Id);
+		}
+
+		[Fact]
+		public void Extenso_PedeORecursoDoValorOuODesconhecido()
+		{
+			Culturas enuCultura = Culturas.tgcPortuguesPortugal;
+			StdBEADU objAlerta = new StdBEADU { Tipo = StdBETipos.EnumTipoAlertaUtilizador.taduBatchSQL, TipoNotificacoes = StdBETipos.EnumTipoNotificacoesAlertaUtilizador.tnaduSMS, TipoPublicacao = StdBETipos.EnumTipoPublicacoesAlertasUtilizador.tpubaduPublicaFTP, ModoExecucao = StdBETipos.EnumModoExecucaoAlertaUtilizador.meaduCalendarizada, Disponibilidade = StdBETipos.EnumTipoDisponibilidade.tdPublica, Prioridade = StdBETipos.EnumTipoPrioridadesAlertasUtilizador.tpriaduPrioridadeNormal };
+			Assert.Equal(new[] { "ADM 9017", "ADM 3430", "ADM 10173", "ADM 3424", "ADM 10234", "ADM 10191" },
+				new[] { objAlerta.TipoExtenso(enuCultura), objAlerta.TipoNotificacoesExtenso(enuCultura), objAlerta.TipoPublicacaoExtenso(enuCultura), objAlerta.ModoExecucaoExtenso(enuCultura), objAlerta.DisponibilidadeExtenso(enuCultura), objAlerta.PrioridadeExtenso(enuCultura) });
+			objAlerta.Tipo = (StdBETipos.EnumTipoAlertaUtilizador)9;
+			objAlerta.TipoPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)9;
+			objAlerta.ModoExecucao = StdBETipos.EnumModoExecucaoAlertaUtilizador.meaduDesconhecido;
+			Assert.Equal(("ADM 3906", "", "ADM 3906"), (objAlerta.TipoExtenso(enuCultura), objAlerta.TipoPublicacaoExtenso(enuCultura), objAlerta.ModoExecucaoExtenso(enuCultura)));
+
+			StdBEADULog objLog = new StdBEADULog { TipoOperacao = StdBETipos.EnumTipoOperacaoLogAlertaUtilizador.toladuLimpezaHistorico, ModoExecucao = StdBETipos.EnumModoExecucaoAlertaUtilizador.meaduManual, TipoNotificacoes = StdBETipos.EnumTipoNotificacoesAlertaUtilizador.tnaduTodas };
+			Assert.Equal(("ADM 10232", "ADM 4717", "ADM 3427", "ADM 3431"), (objLog.TipoOperacaoExtenso(enuCultura), objLog.ModoExecucaoExtenso(enuCultura), objLog.TipoNotificacoesExtenso(enuCultura), objLog.TipoExtenso(enuCultura)));
+			objLog.TipoOperacao = (StdBETipos.EnumTipoOperacaoLogAlertaUtilizador)9;
+			Assert.Equal("ADM 3906", objLog.TipoOperacaoExtenso(enuCultura));
+
+			StdBEADUResultado objResultado = new StdBEADUResultado { TipoNotificacoes = StdBETipos.EnumTipoNotificacoesAlertaUtilizador.tnaduEmail, Tipo = (StdBETipos.EnumTipoAlertaUtilizador)9 };
+			Assert.Equal(("ADM 660", "ADM 3906"), (objResultado.TipoNotificacoesExtenso(enuCultura), objResultado.TipoExtenso(enuCultura)));
 		}
 	}
 }
