@@ -33,11 +33,7 @@ namespace StdPlatBE100
         }
 
         // m_objConfigMail
-        private StdBEADUMail m_objConfigMail = null;
-        /// <summary>
-        /// Stays null until it is set or loaded, and ToXmlDoc needs it to be non-null whenever Mail
-        /// is true.
-        /// </summary>
+        private StdBEADUMail m_objConfigMail = new StdBEADUMail();
         public StdBEADUMail ConfigMail
         {
             get
@@ -65,7 +61,7 @@ namespace StdPlatBE100
         }
 
         // m_objConfigSMS
-        private StdBEADUSms m_objConfigSMS = null;
+        private StdBEADUSms m_objConfigSMS = new StdBEADUSms();
         public StdBEADUSms ConfigSMS
         {
             get
@@ -141,14 +137,12 @@ namespace StdPlatBE100
                 // The child element is added here, and the detail object's ToXmlDoc also receives
                 // XML_EMAIL as its own name.
                 StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_EMAIL, "");
-                // Throws NullReferenceException if Mail is true but ConfigMail was never set.
                 m_objConfigMail.ToXmlDoc(objXmlDoc, strXmlGetPath, XML_EMAIL);
             }
 
             if (m_blnSMS)
             {
                 StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_SMS, "");
-                // Throws NullReferenceException if SMS is true but ConfigSMS was never set.
                 m_objConfigSMS.ToXmlDoc(objXmlDoc, strXmlGetPath, XML_SMS);
             }
         }

@@ -22,11 +22,11 @@ namespace StdPlatBE100
 
         private bool m_blnMail = false;
 
-        private StdBEIDUMail m_objConfigMail = null;
+        private StdBEIDUMail m_objConfigMail = new StdBEIDUMail();
 
         private bool m_blnSMS = false;
 
-        private StdBEIDUSms m_objConfigSMS = null;
+        private StdBEIDUSms m_objConfigSMS = new StdBEIDUSms();
 
         public bool Mail
         {
@@ -82,8 +82,8 @@ namespace StdPlatBE100
             XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
             checked
             {
-                // With no Notification element, both switches stay false and both detail objects
-                // stay null.
+                // With no Notification element, both switches and both detail objects keep their
+                // current values.
                 if (elem == null)
                 {
                     return;
@@ -128,7 +128,6 @@ namespace StdPlatBE100
                 // ToXmlDoc, so two sibling elements result; on reading, the path resolves to
                 // whichever the helper finds first.
                 StdXmlHelper.XmlAddChildElement(objXmlDoc, text, XML_EMAIL, "");
-                // Needs ConfigMail to be non-null whenever Mail is true.
                 m_objConfigMail.ToXmlDoc(objXmlDoc, text, XML_EMAIL);
             }
             if (m_blnSMS)

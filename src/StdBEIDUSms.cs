@@ -28,7 +28,7 @@ namespace StdPlatBE100
 
         private int m_intNumRegistos = 0;
 
-        private StdBEIDUCamposSMS m_objCamposSMS = null;
+        private StdBEIDUCamposSMS m_objCamposSMS = new StdBEIDUCamposSMS();
 
         public StdBETipos.EnumOrientacaoSMS Orientacao
         {
@@ -82,7 +82,7 @@ namespace StdPlatBE100
         {
             string text = strParent + "/" + strSelf;
             XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            // With no SMS element present, every field keeps its default and CamposSMS stays null.
+            // With no SMS element present, every field keeps its current value.
             if (elem == null)
             {
                 return;
@@ -123,8 +123,6 @@ namespace StdPlatBE100
             {
                 StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_ORIENTACAO, ((int)m_enuOrientacao).ToString());
                 StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_NUMREGISTOS, m_intNumRegistos.ToString());
-                // Requires CamposSMS to be set; it is null until FromXmlDoc finds an SMS element
-                // or a caller assigns it.
                 m_objCamposSMS.ToXmlDoc(objXmlDoc, text, XML_SMSFIELDS);
             }
         }

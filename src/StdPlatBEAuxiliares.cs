@@ -1001,7 +1001,7 @@ namespace StdPlatBE100
 		private int m_intNumRegistos = 0;
 
 		// Campos SMS
-		private StdBEADUCamposSMS m_objCamposSMS = null;
+		private StdBEADUCamposSMS m_objCamposSMS = new StdBEADUCamposSMS();
 
 		private const string XML_SMS = "SMS";
 		private const string XML_ORIENTACAO = "Orientation";
@@ -1072,7 +1072,7 @@ namespace StdPlatBE100
 			strPath = strParent + "/" + strSelf;
             objXmlElem = StdXmlHelper.XmlGetElement(objXmlDoc, strPath);
 			// When the SMS element is missing, loading stops here. CamposSMS then keeps its
-			// earlier value, which may be null.
+			// earlier value.
 			if (objXmlElem == null)
 			{
 				return;
@@ -1112,8 +1112,6 @@ namespace StdPlatBE100
             // SMS saves only the count, and TopN is implied by a count above 0 when the file is
             // read back.
             StdXmlHelper.XmlAddElementAttribute(objXmlElem, XML_NUMREGISTOS, m_intNumRegistos.ToString());
-			// ToXmlDoc assumes CamposSMS has been set, since it is dereferenced without a check.
-			// The object is only created in FromXmlDoc or by the setter.
 			m_objCamposSMS.ToXmlDoc(objXmlDoc, strPath, XML_SMSFIELDS);
 		}
 	}

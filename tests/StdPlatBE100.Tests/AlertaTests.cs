@@ -87,6 +87,13 @@ namespace StdPlatBE100.Tests
 			Assert.Equal(("Stock", true, "Stock*2", 2), (objCampo.Alias, objCampo.Expressao, objCampo.DefExpressao, objCampo.Posicao));
 			Assert.Equal((StdBETipos.EnumTipoPublicacoesAlertasUtilizador.tpubaduPublicaFTP, "ftp.exemplo"), (objLida.ConfiguracoesPublicacao.Publicacao, objLida.ConfiguracoesPublicacao.URL));
 			Assert.Equal(15, objLida.ConfiguracoesExecucao.IntervaloMin);
+
+			StdBEADUConfiguracao objSemCampos = new StdBEADUConfiguracao();
+			objSemCampos.ConfiguracoesNotificacao.SMS = true;
+			objSemCampos.ConfiguracoesNotificacao.ConfigSMS = new StdBEADUSms { NumRegistos = 1 };
+			objLida = new StdBEADUConfiguracao();
+			objLida.FromXmlDocString(objSemCampos.ToXmlDocString());
+			Assert.Equal((1, 0), (objLida.ConfiguracoesNotificacao.ConfigSMS.NumRegistos, objLida.ConfiguracoesNotificacao.ConfigSMS.CamposSMS.NumItens));
 		}
 
 		[Fact]

@@ -69,6 +69,13 @@ namespace StdPlatBE100.Tests
 			Assert.Equal(("Mes", true, "Month(Data)", 1), (objCampo.Campo, objCampo.Expressao, objCampo.DefExpressao, objCampo.Posicao));
 			Assert.Equal((StdBETipos.EnumTipoPublicacoesAlertasUtilizador.tpubaduPublicaFicheiro, "C:\\Publica"), (objLida.ConfiguracoesPublicacao.Publicacao, objLida.ConfiguracoesPublicacao.Caminho));
 			Assert.True(objLida.ConfiguracoesExecucao.ExecucaoManual);
+
+			StdBEIDUConfiguracao objSemCampos = new StdBEIDUConfiguracao();
+			objSemCampos.ConfiguracoesNotificacao.SMS = true;
+			objSemCampos.ConfiguracoesNotificacao.ConfigSMS = new StdBEIDUSms { NumRegistos = 1 };
+			objLida = new StdBEIDUConfiguracao();
+			objLida.FromXmlDocString(objSemCampos.ToXmlDocString());
+			Assert.Equal((1, 0), (objLida.ConfiguracoesNotificacao.ConfigSMS.NumRegistos, objLida.ConfiguracoesNotificacao.ConfigSMS.CamposSMS.NumItens));
 		}
 
 		[Fact]
