@@ -101,9 +101,7 @@ namespace StdPlatBE100
         /// <param name="vntIndex">Indice ou chave do objecto na coleçao</param>
         public void Remove(object vntIndex)
         {
-            // Only an integer index is accepted here even though GetEdita also takes a key; a
-            // string throws InvalidCastException.
-            m_objCol.RemoveItem((int)vntIndex);
+            m_objCol.RemoveItem(vntIndex);
         }
 
         public void RemoveTodos()

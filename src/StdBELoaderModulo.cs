@@ -19,11 +19,10 @@ namespace StdPlatBE100
 		[System.Runtime.InteropServices.DispId(31)]
 		void EventoAoInicializarMoedas();
 		/// <summary>
-		/// The flag and message are passed by value, so anything the module assigns to them does
-		/// not reach the caller through this signature.
+		/// The module refuses the opening through the ref flag and message.
 		/// </summary>
 		[System.Runtime.InteropServices.DispId(30)]
-		void EventoAoValidarAberturaEmpresa(StdBE100.StdBETipos.EnumTipoPlataforma enuTipoPlat, string strEmpresa, bool blnCancel, string strMensagem);
+		void EventoAoValidarAberturaEmpresa(StdBE100.StdBETipos.EnumTipoPlataforma enuTipoPlat, string strEmpresa, ref bool blnCancel, ref string strMensagem);
 		[System.Runtime.InteropServices.DispId(27)]
 		bool EventoAoTokenCommandLine(string strToken);
 		/// <summary>

@@ -60,8 +60,7 @@ namespace StdPlatBE100
 
         public void Remove(object vntIndex)
         {
-            // Only an integer position is accepted here, unlike GetEdita, which also takes a key.
-            m_objCol.RemoveItem((int)vntIndex);
+            m_objCol.RemoveItem(vntIndex);
         }
 
         public void RemoveTodos()

@@ -48,8 +48,7 @@ namespace StdPlatBE100
 
         public void Remove(object vntIndex)
         {
-            // The cast requires a boxed int position. Keys are not accepted.
-            m_objCol.RemoveItem((int)vntIndex);
+            m_objCol.RemoveItem(vntIndex);
         }
 
         public void RemoveTodos()

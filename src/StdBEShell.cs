@@ -192,7 +192,7 @@ namespace StdPlatBE100
 
         public void Remove(object vntIndex)
         {
-            m_objCol.RemoveItem((int)vntIndex);
+            m_objCol.RemoveItem(vntIndex);
         }
 
         public void RemoveTodos()

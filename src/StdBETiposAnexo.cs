@@ -52,9 +52,7 @@ namespace StdPlatBE100
 
         public StdBETipoAnexo GetEdita(object vntIndex)
         {
-            // The index is unboxed to int, so a string key passed here throws
-            // InvalidCastException. Lookup is by position only.
-            return (StdBETipoAnexo)m_colObjectos.GetItem((object)(int)vntIndex);
+            return (StdBETipoAnexo)m_colObjectos.GetItem(vntIndex);
         }
 
         public int NumItens
@@ -73,9 +71,7 @@ namespace StdPlatBE100
 
 		public void Remove(object vntIndex)
 		{
-			// The index is unboxed to string, so only Tipo keys work here. An int position throws
-			// InvalidCastException.
-			m_colObjectos.RemoveItem((object)(string)vntIndex);
+			m_colObjectos.RemoveItem(vntIndex);
 		}
 
 		public void RemoveTodos()

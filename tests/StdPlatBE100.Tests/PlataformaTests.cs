@@ -37,6 +37,9 @@ namespace StdPlatBE100.Tests
 			Assert.Throws<ArgumentException>(() => objParams.Tipos.Insere("DOC", "Outro"));
 			objParams.Tipos.Remove("DOC");
 			Assert.Equal(("IMG", "Imagem", 1), (objParams.Tipos.GetEdita(0).Tipo, objParams.Tipos.GetEdita(0).Descricao, objParams.Tipos.NumItens));
+			Assert.Equal("Imagem", objParams.Tipos.GetEdita("IMG").Descricao);
+			objParams.Tipos.Remove(0);
+			Assert.Equal(0, objParams.Tipos.NumItens);
 		}
 
 		[Fact]
@@ -81,12 +84,16 @@ namespace StdPlatBE100.Tests
 			Assert.True(objShell.Modulos.Existe("GCP") && !objShell.Modulos.Existe("CBL"));
 			Assert.Equal(("Comercial", true), (objShell.Modulos.GetEdita("GCP").NomeAplicacao, objShell.Modulos.GetEdita("GCP").SuportaPreferencias));
 			Assert.Throws<ArgumentException>(() => objShell.Modulos.Insere(new StdBEConfModulo { AbvtApl = "GCP" }));
+			objShell.Modulos.Remove("GCP");
+			Assert.False(objShell.Modulos.Existe("GCP"));
 
 			StdBEModulos objModulos = new StdBEModulos();
 			objModulos.Insere(new StdBEModulo { AbvtModulo = "VND", NomeModulo = "Vendas" });
 			Assert.True(objModulos.Existe("VND") && !objModulos.Existe("CMP"));
 			Assert.Equal("Vendas", objModulos.GetEdita("VND").NomeModulo);
 			Assert.Throws<ArgumentException>(() => objModulos.Insere(new StdBEModulo { AbvtModulo = "VND" }));
+			objModulos.Remove("VND");
+			Assert.False(objModulos.Existe("VND"));
 
 			StdBEPrefModulo objPreferencias = new StdBEPrefModulo();
 			object objPrefGcp = new object();
@@ -94,6 +101,8 @@ namespace StdPlatBE100.Tests
 			objPreferencias.Insere("CBL", "cbl");
 			Assert.Same(objPrefGcp, objPreferencias.GetEdita("GCP"));
 			Assert.Null(objPreferencias.GetEdita("RHP"));
+			objPreferencias.Remove("GCP");
+			Assert.Equal(("cbl", 1), (objPreferencias.GetEdita(0), objPreferencias.NumItens));
 		}
 
 		[Fact]
@@ -105,6 +114,8 @@ namespace StdPlatBE100.Tests
 			Assert.Equal(("Gravar", 2), (objBotoes.GetEdita("btnGravar").Descricao, objBotoes.Botoes.Count));
 			objBotoes.Remove(0);
 			Assert.Null(objBotoes.GetEdita("btnGravar"));
+			objBotoes.Remove("btnSair");
+			Assert.Equal(0, objBotoes.NumItens);
 		}
 
 		[Fact]
