@@ -56,8 +56,8 @@ namespace StdPlatBE100
         {
             string strXmlGetPath = strParent + "/" + strSelf;
 
-            m_strIdAlerta = (string)StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_IDALERTA);
-            m_strCategoria = (string)StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_CATEGORIA);
+            m_strIdAlerta = StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_IDALERTA);
+            m_strCategoria = StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_CATEGORIA);
         }
 
 
