@@ -532,13 +532,13 @@ namespace StdPlatBE100
 			// becomes an undefined enum value and later falls to the 3906 fallback text.
 			m_enuTipo = (StdBETipos.EnumTipoAlertaUtilizador)System.Convert.ToInt32(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Type"));
 			m_enuTipoNotificacoes = (StdBETipos.EnumTipoNotificacoesAlertaUtilizador)System.Convert.ToInt32(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Notifications"));
-			string text = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Active");
+			string strActivo = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Active");
 			// Accepts both "True"/"False" and numeric forms such as "-1" or "0", where any nonzero
 			// number means true. The out parameter writes the field first, and the ternary then
 			// overwrites it with the final result.
-			m_blnActivo = (System.Boolean.TryParse(text, out m_blnActivo) ? m_blnActivo : System.Convert.ToBoolean(System.Double.Parse(text)));
-			string text3 = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/System");
-			m_blnSistema = (System.Boolean.TryParse(text3, out m_blnSistema) ? m_blnSistema : System.Convert.ToBoolean(System.Double.Parse(text3)));
+			m_blnActivo = (System.Boolean.TryParse(strActivo, out m_blnActivo) ? m_blnActivo : System.Convert.ToBoolean(System.Double.Parse(strActivo)));
+			string strSistema = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/System");
+			m_blnSistema = (System.Boolean.TryParse(strSistema, out m_blnSistema) ? m_blnSistema : System.Convert.ToBoolean(System.Double.Parse(strSistema)));
 			// Parsed with the current culture, so the XML must come from a machine whose date
 			// format matches, since ToXml writes these dates through DateTimeHelper.
 			m_datUltimaExecucao = System.DateTime.Parse(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/LastExecution"));
@@ -548,8 +548,8 @@ namespace StdPlatBE100
 			m_strBatchSQL = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/BatchSQL");
 			m_enuDisponibilidade = (StdBETipos.EnumTipoDisponibilidade)System.Convert.ToInt32(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Availability"));
 			m_enuTipoPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)System.Convert.ToInt32(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Publish"));
-			string text2 = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/ExecuteAction");
-			m_blnExecutaAccao = (System.Boolean.TryParse(text2, out m_blnExecutaAccao) ? m_blnExecutaAccao : System.Convert.ToBoolean(System.Double.Parse(text2)));
+			string strExecutaAccao = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/ExecuteAction");
+			m_blnExecutaAccao = (System.Boolean.TryParse(strExecutaAccao, out m_blnExecutaAccao) ? m_blnExecutaAccao : System.Convert.ToBoolean(System.Double.Parse(strExecutaAccao)));
 			m_enuPrioridade = (StdBETipos.EnumTipoPrioridadesAlertasUtilizador)System.Convert.ToInt32(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Priority"));
 			m_dtDataCriacao = System.DateTime.Parse(StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/CreationDate"));
 			m_strAutor = StdXmlHelper.XmlGetElementValue(xmlDocument, "ADU/Author");
@@ -579,7 +579,6 @@ namespace StdPlatBE100
 		/// </summary>
 		public string ToXml()
 		{
-			string text = "";
 			XmlDocument xmlDocument = new XmlDocument();
 			StdXmlHelper.XmlAddRootElement(xmlDocument, "ADU");
 			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Id", m_strId);
@@ -597,13 +596,13 @@ namespace StdPlatBE100
 			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "BatchSQL", m_strBatchSQL);
 			// These values are passed as object, so StdXmlHelper's own conversion decides their
 			// text, unlike the explicit ToString calls above.
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Availability", (object)(int)m_enuDisponibilidade);
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Publish", (object)(int)m_enuTipoPublicacao);
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "ExecuteAction", (object)m_blnExecutaAccao);
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Priority", (object)(int)m_enuPrioridade);
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "CreationDate", (object)m_dtDataCriacao);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Availability", (int)m_enuDisponibilidade);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Publish", (int)m_enuTipoPublicacao);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "ExecuteAction", m_blnExecutaAccao);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Priority", (int)m_enuPrioridade);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "CreationDate", m_dtDataCriacao);
 			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "Author", m_strAutor);
-			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "RequiresUpdateAfter", (object)m_intValidade);
+			StdXmlHelper.XmlAddChildElement(xmlDocument, "ADU", "RequiresUpdateAfter", m_intValidade);
 			// A null calendar still writes an empty Calendar element, so the document always has
 			// the same shape; FromXml then reads it back as null.
 			if (m_objCalendario == null)
@@ -619,9 +618,7 @@ namespace StdPlatBE100
 			Parametros.ToXmlDoc(xmlDocument, "ADU", "Parameters");
 			Configuracoes.ToXmlDoc(xmlDocument, "ADU", "Configurations");
 			Categorias.ToXmlDoc(xmlDocument, "ADU", "Categories");
-			text = System.Convert.ToString(xmlDocument.InnerXml);
-			xmlDocument = null;
-			return text;
+			return xmlDocument.InnerXml;
 		}
 
 		/// <summary>
@@ -662,13 +659,13 @@ namespace StdPlatBE100
 				Calendario.Copia(stdBEADU.Calendario);
 				stdBEADU.Calendario.Id = stdBEADU.Id;
 			}
-			foreach (StdBEADUPerfil perfi in Perfis)
+			foreach (StdBEADUPerfil objPerfil in Perfis)
 			{
-				stdBEADU.Perfis.InsereNovo(stdBEADU.Id, perfi.Perfil, perfi.PerfilLocal, perfi.Activo, perfi.NoMonitorNegocios);
+				stdBEADU.Perfis.InsereNovo(stdBEADU.Id, objPerfil.Perfil, objPerfil.PerfilLocal, objPerfil.Activo, objPerfil.NoMonitorNegocios);
 			}
-			foreach (StdBEADUUtilizador utilizadore in Utilizadores)
+			foreach (StdBEADUUtilizador objUtilizador in Utilizadores)
 			{
-				stdBEADU.Utilizadores.InsereNovo(stdBEADU.Id, utilizadore.Perfil, utilizadore.Utilizador, utilizadore.Activo, utilizadore.NoMonitorNegocios);
+				stdBEADU.Utilizadores.InsereNovo(stdBEADU.Id, objUtilizador.Perfil, objUtilizador.Utilizador, objUtilizador.Activo, objUtilizador.NoMonitorNegocios);
 			}
 			foreach (StdBEADUParametro parametro in Parametros)
 			{

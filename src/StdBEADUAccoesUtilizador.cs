@@ -33,17 +33,17 @@ namespace StdPlatBE100
         /// </summary>
         public StdBEADUAccaoUtilizador GetEdita(object vntIndex)
         {
-            StdBEADUAccaoUtilizador EditaRet;
+            StdBEADUAccaoUtilizador objElemento;
             try
             {
-                EditaRet = (StdBEADUAccaoUtilizador)m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEADUAccaoUtilizador)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                EditaRet = null;
+                objElemento = null;
             }
 
-            return EditaRet;
+            return objElemento;
         }
 
         public int NumItens
@@ -109,9 +109,9 @@ namespace StdPlatBE100
         {
             bool bExisteElementosSemValor = false;
 
-            foreach (StdBEADUAccaoUtilizador opExt in m_objCol.Values)
+            foreach (StdBEADUAccaoUtilizador objAccao in m_objCol.Values)
             {
-                if (Strings.Len(opExt.IdAccao ?? "") == 0)
+                if (Strings.Len(objAccao.IdAccao ?? "") == 0)
                 {
                     bExisteElementosSemValor = true;
                     break;
@@ -133,7 +133,7 @@ namespace StdPlatBE100
         {
             System.Xml.XmlNodeList lstElementos = null;
             System.Xml.XmlElement elementoTemp = null;
-            StdBEADUAccaoUtilizador PlaceHolder = null;
+            StdBEADUAccaoUtilizador objElemento = null;
             string xmlNode = "";
 
             this.RemoveTodos();
@@ -144,11 +144,11 @@ namespace StdPlatBE100
             {
                 elementoTemp = (System.Xml.XmlElement)lstElementos.Item(count);
 
-                PlaceHolder = new StdBEADUAccaoUtilizador();
-                PlaceHolder.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
-                this.Insere(PlaceHolder);
+                objElemento = new StdBEADUAccaoUtilizador();
+                objElemento.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
+                this.Insere(objElemento);
 
-                PlaceHolder = null;
+                objElemento = null;
                 elementoTemp = null;
             }
         }

@@ -30,17 +30,17 @@ namespace StdPlatBE100
 
         public StdBEADUCampoSMS GetEdita(object vntIndex)
         {
-            StdBEADUCampoSMS EditaRet;
+            StdBEADUCampoSMS objElemento;
             try
             {
-                EditaRet = (StdBEADUCampoSMS)m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEADUCampoSMS)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                EditaRet = null;
+                objElemento = null;
             }
 
-            return EditaRet;
+            return objElemento;
         }
 
         public int NumItens
@@ -74,15 +74,13 @@ namespace StdPlatBE100
         /// </summary>
         public void InsereNovo(string Tabela, string Campo, string Alias = "", bool Principal = false, bool Expressao = false, string DefExpressao = "", int Posicao = 0)
         {
-            var objAccaoUtilizador = new StdBEADUCampoSMS();
-            objAccaoUtilizador.Preenche(Tabela, Campo, Alias, Principal);
-            objAccaoUtilizador.Sistema = objAccaoUtilizador.Sistema;
-            objAccaoUtilizador.CasasDecimais = objAccaoUtilizador.CasasDecimais;
-            objAccaoUtilizador.DefExpressao = DefExpressao;
-            objAccaoUtilizador.Expressao = Expressao;
-            objAccaoUtilizador.Posicao = Posicao;
+            var objCampo = new StdBEADUCampoSMS();
+            objCampo.Preenche(Tabela, Campo, Alias, Principal);
+            objCampo.DefExpressao = DefExpressao;
+            objCampo.Expressao = Expressao;
+            objCampo.Posicao = Posicao;
 
-            Insere(objAccaoUtilizador);
+            Insere(objCampo);
         }
 
         /// <summary>
@@ -132,7 +130,7 @@ namespace StdPlatBE100
         {
             System.Xml.XmlNodeList lstElementos = null;
             System.Xml.XmlElement elementoTemp = null;
-            StdBEADUCampoSMS PlaceHolder = null;
+            StdBEADUCampoSMS objElemento = null;
             string xmlNode = "";
 
             this.RemoveTodos();
@@ -143,11 +141,11 @@ namespace StdPlatBE100
             {
                 elementoTemp = (System.Xml.XmlElement)lstElementos.Item(count);
 
-                PlaceHolder = new StdBEADUCampoSMS();
-                PlaceHolder.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
-                this.Insere(PlaceHolder);
+                objElemento = new StdBEADUCampoSMS();
+                objElemento.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
+                this.Insere(objElemento);
 
-                PlaceHolder = null;
+                objElemento = null;
                 elementoTemp = null;
             }
         }

@@ -104,7 +104,7 @@ namespace StdPlatBE100
         /// empty. Notification and publish are read through the shared Post-Execution path that
         /// ToXmlDoc writes.
         /// </summary>
-        public void FromXmlDoc(System.Xml.XmlDocument objXmlDoc, string strParent = "", string strSelf = "Configuration")
+        public void FromXmlDoc(System.Xml.XmlDocument objXmlDoc, string strParent = "", string strSelf = InternalVar.XML_ROOTCFG)
         {
             string xmlNode = "";
 
@@ -117,17 +117,17 @@ namespace StdPlatBE100
                 xmlNode = strSelf;
             }
 
-            this.ConfiguracoesResultados.FromXmlDoc(objXmlDoc, xmlNode, "Results");
-            this.ConfiguracoesNotificacao.FromXmlDoc(objXmlDoc, xmlNode, "Post-Execution/Notification");
-            this.ConfiguracoesPublicacao.FromXmlDoc(objXmlDoc, xmlNode, "Post-Execution/Publish");
-            this.ConfiguracoesExecucao.FromXmlDoc(objXmlDoc, xmlNode, "Execution");
+            this.ConfiguracoesResultados.FromXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGRESULTADOS);
+            this.ConfiguracoesNotificacao.FromXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGNOTIFICACAO);
+            this.ConfiguracoesPublicacao.FromXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGPUBLICACAO);
+            this.ConfiguracoesExecucao.FromXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGEXECUCAO);
         }
 
         /// <summary>
         /// Adds this node, as the document root when strParent is empty or as a child otherwise,
         /// and then writes the four sections beneath it.
         /// </summary>
-        public void ToXmlDoc(System.Xml.XmlDocument objXmlDoc, string strParent = "", string strSelf = "Configuration")
+        public void ToXmlDoc(System.Xml.XmlDocument objXmlDoc, string strParent = "", string strSelf = InternalVar.XML_ROOTCFG)
         {
             string xmlNode = "";
 
@@ -142,7 +142,7 @@ namespace StdPlatBE100
                 xmlNode = strSelf;
             }
 
-            this.ConfiguracoesResultados.ToXmlDoc(objXmlDoc, xmlNode, "Results");
+            this.ConfiguracoesResultados.ToXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGRESULTADOS);
 
             // The Post-Execution element has to exist before notification and publish are written,
             // because both are added as its children.
@@ -150,7 +150,7 @@ namespace StdPlatBE100
             this.ConfiguracoesNotificacao.ToXmlDoc(objXmlDoc, xmlNode + "/Post-Execution", "Notification");
             this.ConfiguracoesPublicacao.ToXmlDoc(objXmlDoc, xmlNode + "/Post-Execution", "Publish");
 
-            this.ConfiguracoesExecucao.ToXmlDoc(objXmlDoc, xmlNode, "Execution");
+            this.ConfiguracoesExecucao.ToXmlDoc(objXmlDoc, xmlNode, InternalVar.XML_CFGEXECUCAO);
         }
 
         /// <summary>
@@ -160,9 +160,9 @@ namespace StdPlatBE100
         public string ToXmlDocString()
         {
             var xmlDoc = new System.Xml.XmlDocument();
-            ToXmlDoc(xmlDoc, "", "Configuration");
+            ToXmlDoc(xmlDoc, "", InternalVar.XML_ROOTCFG);
 
-            return System.Convert.ToString(xmlDoc.InnerXml);
+            return xmlDoc.InnerXml;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace StdPlatBE100
             var xmlDoc = new System.Xml.XmlDocument();
             xmlDoc.LoadXml(strXml);
 
-            FromXmlDoc(xmlDoc, "", "Configuration");
+            FromXmlDoc(xmlDoc, "", InternalVar.XML_ROOTCFG);
         }
 
         #endregion

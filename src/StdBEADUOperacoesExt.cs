@@ -34,17 +34,17 @@ namespace StdPlatBE100
         /// </summary>
         public StdBEADUOperacaoExt GetEdita(object vntIndex)
         {
-            StdBEADUOperacaoExt EditaRet;
+            StdBEADUOperacaoExt objElemento;
             try
             {
-                EditaRet = (StdBEADUOperacaoExt)m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEADUOperacaoExt)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                EditaRet = null;
+                objElemento = null;
             }
 
-            return EditaRet;
+            return objElemento;
         }
 
         public int NumItens
@@ -135,7 +135,7 @@ namespace StdPlatBE100
         {
             System.Xml.XmlNodeList lstElementos = null;
             System.Xml.XmlElement elementoTemp = null;
-            StdBEADUOperacaoExt PlaceHolder = null;
+            StdBEADUOperacaoExt objElemento = null;
             string xmlNode = "";
 
             this.RemoveTodos();
@@ -146,13 +146,13 @@ namespace StdPlatBE100
             {
                 elementoTemp = (System.Xml.XmlElement)lstElementos.Item(count);
 
-                PlaceHolder = new StdBEADUOperacaoExt();
+                objElemento = new StdBEADUOperacaoExt();
                 // Each child is located by its own element name, so the unique names written by
                 // ToXmlDoc are what keep one item from reading another's data.
-                PlaceHolder.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
-                this.Insere(PlaceHolder);
+                objElemento.FromXmlDoc(objXmlDoc, xmlNode, elementoTemp.Name);
+                this.Insere(objElemento);
 
-                PlaceHolder = null;
+                objElemento = null;
                 elementoTemp = null;
             }
         }

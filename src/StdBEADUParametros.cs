@@ -136,9 +136,9 @@ namespace StdPlatBE100
 			objXmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
 
 
-			for (int Param = 0, loopTo = objXmlNodeList.Count - 1; Param <= loopTo; Param++)
+			for (int i = 0; i < objXmlNodeList.Count; i++)
 			{
-				objXmlElement = (XmlElement)objXmlNodeList.Item(Param);
+				objXmlElement = (XmlElement)objXmlNodeList.Item(i);
 
 				objStdBEADUParametro = new StdBEADUParametro();
 				// Each child is read by its element name, so an element such as Parameter_2 is
@@ -159,12 +159,12 @@ namespace StdPlatBE100
 
 			int Contador = 1;
 
-			foreach (StdBEADUParametro StdBEADUParametro_loopVariable in this)
+			foreach (StdBEADUParametro objElemento in this)
 			{
 				// Element names are numbered from 1 in enumeration order, e.g. Parameter_1,
 				// Parameter_2. Any element name is accepted on load, because the loader takes each
 				// child by its own name.
-				StdBEADUParametro_loopVariable.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "Parameter_" + Conversions.ToString(Contador));
+				objElemento.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "Parameter_" + Conversions.ToString(Contador));
 				Contador = Contador + 1;
 			}
 		}

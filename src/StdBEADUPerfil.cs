@@ -71,42 +71,39 @@ namespace StdPlatBE100
         /// </summary>
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string key1 = null;
             bool blnTemp = false;
 
-            key1 = strParent + "/" + strSelf;
-            m_strIdAlerta = StdXmlHelper.XmlGetElementValue(objXmlDoc, key1 + "/" + XML_IDALERTA);
+            string strAux = strParent + "/" + strSelf;
+            m_strIdAlerta = StdXmlHelper.XmlGetElementValue(objXmlDoc, strAux + "/" + XML_IDALERTA);
 
-            m_strPerfil = StdXmlHelper.XmlGetElementValue(objXmlDoc, key1 + "/" + XML_PERFIL);
+            m_strPerfil = StdXmlHelper.XmlGetElementValue(objXmlDoc, strAux + "/" + XML_PERFIL);
 
-            m_strPerfilLocal = StdXmlHelper.XmlGetElementValue(objXmlDoc, key1 + "/" + XML_PERFILLOCAL);
+            m_strPerfilLocal = StdXmlHelper.XmlGetElementValue(objXmlDoc, strAux + "/" + XML_PERFILLOCAL);
 
-            string tempRefParam = StdXmlHelper.XmlGetElementValue(objXmlDoc, key1 + "/" + XML_ACTIVO);
+            string strActivo = StdXmlHelper.XmlGetElementValue(objXmlDoc, strAux + "/" + XML_ACTIVO);
             // "True"/"False" parse directly. Any other text goes through double.Parse, so "1"
             // gives true and "0" gives false. Empty or non-numeric text throws, and nothing here
             // catches it.
-            m_blnActivo = bool.TryParse(tempRefParam, out blnTemp) ? blnTemp : System.Convert.ToBoolean(double.Parse(tempRefParam));
+            m_blnActivo = bool.TryParse(strActivo, out blnTemp) ? blnTemp : System.Convert.ToBoolean(double.Parse(strActivo));
 
-            string tempRefParam2 = StdXmlHelper.XmlGetElementValue(objXmlDoc, key1 + "/" + XML_MONITORNEGOCIOS);
-            m_blnMonitorNegocios = bool.TryParse(tempRefParam2, out blnTemp) ? blnTemp : System.Convert.ToBoolean(double.Parse(tempRefParam2));
+            string strMonitorNegocios = StdXmlHelper.XmlGetElementValue(objXmlDoc, strAux + "/" + XML_MONITORNEGOCIOS);
+            m_blnMonitorNegocios = bool.TryParse(strMonitorNegocios, out blnTemp) ? blnTemp : System.Convert.ToBoolean(double.Parse(strMonitorNegocios));
         }
 
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string key1 = null;
-
-            // The empty parent element has to exist before its children are added under key1.
+            // The empty parent element has to exist before its children are added under strAux.
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
 
-            key1 = strParent + "/" + strSelf;
+            string strAux = strParent + "/" + strSelf;
 
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, key1, XML_IDALERTA, m_strIdAlerta);
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, key1, XML_PERFIL, m_strPerfil);
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, key1, XML_PERFILLOCAL, m_strPerfilLocal);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strAux, XML_IDALERTA, m_strIdAlerta);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strAux, XML_PERFIL, m_strPerfil);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strAux, XML_PERFILLOCAL, m_strPerfilLocal);
             // bool.ToString writes "True"/"False", which the bool.TryParse branch in FromXmlDoc
             // reads back.
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, key1, XML_ACTIVO, m_blnActivo.ToString());
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, key1, XML_MONITORNEGOCIOS, m_blnMonitorNegocios.ToString());
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strAux, XML_ACTIVO, m_blnActivo.ToString());
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strAux, XML_MONITORNEGOCIOS, m_blnMonitorNegocios.ToString());
         }
 
         private void InitializeInstance()

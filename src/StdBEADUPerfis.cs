@@ -122,9 +122,9 @@ namespace StdPlatBE100
 			objXmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
 
 
-			for (int Param = 0, loopTo = objXmlNodeList.Count - 1; Param <= loopTo; Param++)
+			for (int i = 0; i < objXmlNodeList.Count; i++)
 			{
-				objXmlElement = (XmlElement)objXmlNodeList.Item(Param);
+				objXmlElement = (XmlElement)objXmlNodeList.Item(i);
 
 				objStdBEADUPerfil = new StdBEADUPerfil();
 				objStdBEADUPerfil.FromXmlDoc(objXmlDoc, strXPath, objXmlElement.Name);
@@ -143,10 +143,10 @@ namespace StdPlatBE100
 
 			int Contador = 1;
 
-			foreach (StdBEADUPerfil StdBEADUUtilizador_loopVariable in this)
+			foreach (StdBEADUPerfil objElemento in this)
 			{
 				// Groups are written as UserGroup_1, UserGroup_2, and so on in enumeration order.
-				StdBEADUUtilizador_loopVariable.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "UserGroup_" + Conversions.ToString(Contador));
+				objElemento.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "UserGroup_" + Conversions.ToString(Contador));
 				Contador = Contador + 1;
 			}
 		}

@@ -38,8 +38,6 @@ namespace StdPlatBE100
 		//-----------------------------
 		public StdBEADUResultado GetEdita(object vntIndex)
 		{
-			StdBEADUResultado functionReturnValue = null;
-
 			StdBEADUResultado objResult = null;
 
 			try
@@ -51,8 +49,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens
@@ -97,9 +94,9 @@ namespace StdPlatBE100
 			String strCategoria = "";
 			String[] arrRes = new String[] { strCategoria };
 
-			foreach (StdBEADUResultado objIduRes in m_objCol.Values)
+			foreach (StdBEADUResultado objResultado in m_objCol.Values)
 			{
-				strCategoria = objIduRes.Categoria;
+				strCategoria = objResultado.Categoria;
 
 				if (!CategoriaJaExiste(strCategoria, arrRes))
 				{

@@ -140,9 +140,9 @@ namespace StdPlatBE100
 			objXmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
 
 
-			for (int Param = 0, loopTo = objXmlNodeList.Count - 1; Param <= loopTo; Param++)
+			for (int i = 0; i < objXmlNodeList.Count; i++)
 			{
-				objXmlElement = (XmlElement)objXmlNodeList.Item(Param);
+				objXmlElement = (XmlElement)objXmlNodeList.Item(i);
 
 				objStdBEADUUtilizador = new StdBEADUUtilizador();
 				objStdBEADUUtilizador.FromXmlDoc(objXmlDoc, strXPath, objXmlElement.Name);
@@ -161,10 +161,10 @@ namespace StdPlatBE100
 
 			int Contador = 1;
 
-			foreach (StdBEADUUtilizador StdBEADUUtilizador_loopVariable in this)
+			foreach (StdBEADUUtilizador objElemento in this)
 			{
 				// Users are written as User_1, User_2, and so on in enumeration order.
-				StdBEADUUtilizador_loopVariable.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "User_" + Conversions.ToString(Contador));
+				objElemento.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "User_" + Conversions.ToString(Contador));
 				Contador = Contador + 1;
 			}
 		}

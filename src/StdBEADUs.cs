@@ -36,8 +36,6 @@ namespace StdPlatBE100
 		public StdBEADU GetEdita(object vntIndex)
 		{
 			// Returns null instead of throwing for a missing index or key.
-			StdBEADU functionReturnValue = null;
-
 			StdBEADU objResult = null;
 
 			try
@@ -49,8 +47,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens

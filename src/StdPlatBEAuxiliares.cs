@@ -283,19 +283,19 @@ namespace StdPlatBE100
 
 		public StdBEPainelUtilizador GetEdita(object vntIndex)
 		{
-            StdBEPainelUtilizador functionReturnValue = default(StdBEPainelUtilizador);
+            StdBEPainelUtilizador objElemento;
 			try
 			{
                 // Any failure in the lookup, such as an unknown key or a bad index, is swallowed
                 // and returned as null. Callers must test for null rather than catch.
-                functionReturnValue = (StdBEPainelUtilizador)m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEPainelUtilizador)m_objCol.GetItem(vntIndex);
 			}
 			catch
 			{
-                functionReturnValue = null;
+                objElemento = null;
 			}
 
-			return functionReturnValue;
+			return objElemento;
 		}
 
 		public int NumItens
@@ -1231,8 +1231,7 @@ namespace StdPlatBE100
 		{
             // Lookup is by position only. A non-int argument throws InvalidCastException, and
             // unlike the panel list no exception is caught.
-            var returnValue = (StdBECheque)mcol_Objectos.GetItem((int)vntIndex);
-			return returnValue;
+            return (StdBECheque)mcol_Objectos.GetItem((int)vntIndex);
 		}
 
 		public int NumItens
@@ -1272,7 +1271,7 @@ namespace StdPlatBE100
 		{
 			// Removal runs from the last item down to the first, so earlier positions stay valid
 			// while items are taken out.
-			for (int i = mcol_Objectos.Count; i >= 1; i += -1)
+			for (int i = mcol_Objectos.Count; i >= 1; i--)
 			{
 				mcol_Objectos.RemoveAt(i - 1);
 			}
