@@ -69,7 +69,7 @@ namespace StdPlatBE100
         private const string XML_UTILIZADORES = "Users";
         private const string XML_PARAMETROS = "Parameters";
         private const string XML_DISPONIBILIDADE = "Availability";
-        private const string XML_TIPOPULICACAO = "Publish";
+        private const string XML_TIPOPUBLICACAO = "Publish";
         private const string XML_DATACRIACAO = "CreationDate";
         private const string XML_AUTOR = "Author";
         private const string XML_CONFIGURACAO = "Configurations";
@@ -588,17 +588,17 @@ namespace StdPlatBE100
             m_enuTipo = (StdBETipos.EnumTipoIndicadorUtilizador)Convert.ToInt32(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_TIPO));
             m_enuTipoNotificacoes = (StdBETipos.EnumTipoNotificacoesIndicadorUtilizador)Convert.ToInt32(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_TIPONOTIFICACOES));
 
-            string m_strAtivo = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_ACTIVO);
+            string strActivo = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_ACTIVO);
             // Accepts both "True"/"False" text, which ToXml writes via bool.ToString, and numeric
             // text such as "1" or "0", where any non-zero number becomes true. Any other text
             // makes double.Parse throw, so an empty or missing Active element fails the whole
             // load.
-            m_blnActivo = bool.TryParse(m_strAtivo, out m_blnActivo) ? m_blnActivo : Convert.ToBoolean(double.Parse(m_strAtivo));
+            m_blnActivo = bool.TryParse(strActivo, out m_blnActivo) ? m_blnActivo : Convert.ToBoolean(double.Parse(strActivo));
 
-            string m_strSistema = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_SISTEMA);
+            string strSistema = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_SISTEMA);
             // Same dual parsing as Activo: boolean text first, then a number where non-zero means
             // true. Empty or non-numeric text throws.
-            m_blnSistema = bool.TryParse(m_strSistema, out m_blnSistema) ? m_blnSistema : Convert.ToBoolean(double.Parse(m_strSistema));
+            m_blnSistema = bool.TryParse(strSistema, out m_blnSistema) ? m_blnSistema : Convert.ToBoolean(double.Parse(strSistema));
  
             // DateTime.Parse uses the current culture, so dates written by ToXml must be read back
             // under a compatible culture. An empty element throws here and aborts the load.
@@ -610,7 +610,7 @@ namespace StdPlatBE100
             m_strLayoutApresentacao = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_LAYOUTAPRESENTACAO);
 
             m_enuDisponibilidade = (StdBETipos.EnumTipoDisponibilidade)Convert.ToInt32(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_DISPONIBILIDADE));
-            m_enuTipoPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)Convert.ToInt32(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_TIPOPULICACAO));
+            m_enuTipoPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)Convert.ToInt32(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_TIPOPUBLICACAO));
             m_dtDataCriacao = DateTime.Parse(StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_DATACRIACAO));
             m_strAutor = StdPlatBE100.StdXmlHelper.XmlGetElementValue(objXml, XML_ROOT + "/" + XML_AUTOR);
 
@@ -659,8 +659,6 @@ namespace StdPlatBE100
         /// </summary>
         public string ToXml()
         {
-            string strXml = "";
-            
             XmlDocument objXml = new XmlDocument();
 
             StdPlatBE100.StdXmlHelper.XmlAddRootElement(objXml, XML_ROOT);
@@ -680,7 +678,7 @@ namespace StdPlatBE100
             StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_BATCHSQL, m_strBatchSQL);
             StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_LAYOUTAPRESENTACAO, m_strLayoutApresentacao);
             StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_DISPONIBILIDADE, (int)m_enuDisponibilidade);
-            StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_TIPOPULICACAO, (int)m_enuTipoPublicacao);
+            StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_TIPOPUBLICACAO, (int)m_enuTipoPublicacao);
             StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_DATACRIACAO, m_dtDataCriacao);
             StdPlatBE100.StdXmlHelper.XmlAddChildElement(objXml, XML_ROOT, XML_AUTOR, m_strAutor);
 
@@ -711,10 +709,7 @@ namespace StdPlatBE100
             //Categorias
             Categorias.ToXmlDoc(objXml, XML_ROOT, XML_CATEGORIAS);
             
-            strXml = System.Convert.ToString(objXml.InnerXml);
-            objXml = null;
-
-            return strXml;
+            return objXml.InnerXml;
         }
 
 		#endregion

@@ -140,11 +140,11 @@ namespace StdPlatBE100
 
             m_strTabela = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_TABELA);
             m_strCampo = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_CAMPO);
-            string flag = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_SISTEMA);
+            string strSistema = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_SISTEMA);
             // Accepts "True"/"False" or a number; for example "-1" or "1" reads as true and "0" as
             // false. double.Parse uses the current culture.
-            m_blnSistema = (bool.TryParse(flag, out m_blnSistema)) ? m_blnSistema :
-                Convert.ToBoolean(double.Parse(flag));
+            m_blnSistema = (bool.TryParse(strSistema, out m_blnSistema)) ? m_blnSistema :
+                Convert.ToBoolean(double.Parse(strSistema));
             m_strAlias = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_ALIAS);
             m_strDefAlias = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_DEFALIAS);
             // Parsed as double then converted, so "2.0" gives 2. Convert.ToInt32 rounds half to
@@ -154,18 +154,18 @@ namespace StdPlatBE100
             m_enuFuncaoAgregada = Convert.ToInt32(double.Parse(StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_FUNCAOAGREGADA)));
             m_enuFuncaoAgregadaGrupo = Convert.ToInt32(double.Parse(StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_FUNCAOAGREGADAGRUPO)));
             m_intPosicao = Convert.ToInt32(double.Parse(StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_POSICAO)));
-            string flag2 = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_CHAVE);
+            string strCampoChave = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_CHAVE);
             // Same rule as the System flag: text booleans first, then a numeric fallback where any
             // non-zero value is true.
-            m_blnCampoChave = (bool.TryParse(flag2, out m_blnCampoChave)) ? m_blnCampoChave :
-                Convert.ToBoolean(double.Parse(flag2));
+            m_blnCampoChave = (bool.TryParse(strCampoChave, out m_blnCampoChave)) ? m_blnCampoChave :
+                Convert.ToBoolean(double.Parse(strCampoChave));
             m_strDefExpressao = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_DEFEXPRESSAO);
-            string flag3 = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_EXPRESSAO);
-            m_blnExpressao = (bool.TryParse(flag3, out m_blnExpressao)) ? m_blnExpressao :
-                Convert.ToBoolean(double.Parse(flag3));
-            string flag4 = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_VISIVEL);
-            m_blnVisivel = (bool.TryParse(flag4, out m_blnVisivel)) ? m_blnVisivel :
-                Convert.ToBoolean(double.Parse(flag4));
+            string strExpressao = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_EXPRESSAO);
+            m_blnExpressao = (bool.TryParse(strExpressao, out m_blnExpressao)) ? m_blnExpressao :
+                Convert.ToBoolean(double.Parse(strExpressao));
+            string strVisivel = StdXmlHelper.XmlGetElementValue(objXmlDoc, strQuery + "/" + XML_VISIVEL);
+            m_blnVisivel = (bool.TryParse(strVisivel, out m_blnVisivel)) ? m_blnVisivel :
+                Convert.ToBoolean(double.Parse(strVisivel));
         }
 
         /// <summary>

@@ -97,16 +97,12 @@ namespace StdPlatBE100
         /// </summary>
         public void InsereNovo(string Tabela, string Campo, string Alias = "", bool Principal = false, bool Expressao = false, string DefExpressao = "", int Posicao = 0)
         {
-            StdBEIDUCampoSMS Dummy = new StdBEIDUCampoSMS();
-            Dummy.Preenche(Tabela, Campo, Alias, Principal);
-            // These self-assignments leave the constructor defaults in place: Sistema true and
-            // CasasDecimais -1.
-            Dummy.Sistema = Dummy.Sistema;
-            Dummy.CasasDecimais = Dummy.CasasDecimais;
-            Dummy.DefExpressao = DefExpressao;
-            Dummy.Expressao = Expressao;
-            Dummy.Posicao = Posicao;
-            Insere(Dummy);
+            StdBEIDUCampoSMS objCampo = new StdBEIDUCampoSMS();
+            objCampo.Preenche(Tabela, Campo, Alias, Principal);
+            objCampo.DefExpressao = DefExpressao;
+            objCampo.Expressao = Expressao;
+            objCampo.Posicao = Posicao;
+            Insere(objCampo);
         }
 
         public void Remove(object vntIndex)
@@ -125,18 +121,18 @@ namespace StdPlatBE100
         /// </summary>
         public bool ExistemElementosSemValor()
         {
-            bool functionReturnValue = false;
+            bool blnExistem = false;
 
             foreach (StdBEIDUCampoSMS objCampo in m_objCol.Values)
             {
                 if (Strings.Len(objCampo.Campo ?? "") == 0)
                 {
-                    functionReturnValue = true;
+                    blnExistem = true;
                     break;
                 }
             }
 
-            return functionReturnValue;
+            return blnExistem;
         }
 
         /// <summary>

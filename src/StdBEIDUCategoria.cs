@@ -50,9 +50,9 @@ namespace StdPlatBE100
         /// </summary>
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string strParent2 = strParent + "/" + strSelf;
-            m_strIdIndicador = StdXmlHelper.XmlGetElementValue(objXmlDoc, strParent2 + "/IdIDU");
-            m_strCategoria = StdXmlHelper.XmlGetElementValue(objXmlDoc, strParent2 + "/Category");
+            string strXmlGetPath = strParent + "/" + strSelf;
+            m_strIdIndicador = StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_IDINDICADOR);
+            m_strCategoria = StdXmlHelper.XmlGetElementValue(objXmlDoc, strXmlGetPath + "/" + XML_CATEGORIA);
         }
 
         /// <summary>
@@ -62,9 +62,9 @@ namespace StdPlatBE100
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string strParent2 = strParent + "/" + strSelf;
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent2, XML_IDINDICADOR, m_strIdIndicador);
-            StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent2, XML_CATEGORIA, m_strCategoria);
+            string strXmlGetPath = strParent + "/" + strSelf;
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_IDINDICADOR, m_strIdIndicador);
+            StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_CATEGORIA, m_strCategoria);
         }
     }
 }

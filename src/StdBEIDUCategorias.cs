@@ -33,7 +33,7 @@ namespace StdPlatBE100
         {
             get
             {
-                return ((OrderedDictionary)m_objCol).Count;
+                return m_objCol.Count;
             }
         }
 
@@ -57,7 +57,7 @@ namespace StdPlatBE100
 
         public IEnumerator GetEnumerator()
         {
-            return ((OrderedDictionary)m_objCol).Values.GetEnumerator();
+            return m_objCol.Values.GetEnumerator();
         }
 
         /// <summary>
@@ -75,16 +75,16 @@ namespace StdPlatBE100
         /// </summary>
         public int GetIndex(string strIdIndicador, string strCategoria)
         {
-            int num = 0;
-            foreach (StdBEIDUCategoria item in ((OrderedDictionary)m_objCol).Values)
+            int lngIndex = 0;
+            foreach (StdBEIDUCategoria objCategoria in m_objCol.Values)
             {
-                if (item.IdIndicador == strIdIndicador && item.Categoria == strCategoria)
+                if (objCategoria.IdIndicador == strIdIndicador && objCategoria.Categoria == strCategoria)
                 {
                     break;
                 }
-                num++;
+                lngIndex++;
             }
-            return num;
+            return lngIndex;
         }
 
         /// <summary>
@@ -94,16 +94,16 @@ namespace StdPlatBE100
         public void Insere(StdBEIDUCategoria objElemento)
         {
             string key = BuildKey(objElemento.IdIndicador, objElemento.Categoria);
-            ((OrderedDictionary)m_objCol).Add(key, objElemento);
+            m_objCol.Add(key, objElemento);
         }
 
         public void InsereNovo(string strIdIndicador, string strCategoria)
         {
-            StdBEIDUCategoria stdBEIDUCategoria = new StdBEIDUCategoria();
-            stdBEIDUCategoria.IdIndicador = strIdIndicador;
-            stdBEIDUCategoria.Categoria = strCategoria;
-            Insere(stdBEIDUCategoria);
-            stdBEIDUCategoria = null;
+            StdBEIDUCategoria objCategoria = new StdBEIDUCategoria();
+            objCategoria.IdIndicador = strIdIndicador;
+            objCategoria.Categoria = strCategoria;
+            Insere(objCategoria);
+            objCategoria = null;
         }
 
         /// <summary>
@@ -127,11 +127,11 @@ namespace StdPlatBE100
         public bool Existe(string strIdIndicador, string strCategoria)
         {
             bool result = false;
-            StdBEIDUCategoria stdBEIDUCategoria = null;
+            StdBEIDUCategoria objCategoria = null;
             try
             {
-                stdBEIDUCategoria = GetEdita(BuildKey(strIdIndicador, strCategoria));
-                result = stdBEIDUCategoria != null;
+                objCategoria = GetEdita(BuildKey(strIdIndicador, strCategoria));
+                result = objCategoria != null;
             }
             catch
             {
@@ -148,24 +148,21 @@ namespace StdPlatBE100
         {
             XmlNodeList xmlNodeList = null;
             XmlElement xmlElement = null;
-            StdBEIDUCategoria stdBEIDUCategoria = null;
-            string text = "";
+            StdBEIDUCategoria objCategoria = null;
+            string strXPath = "";
             RemoveTodos();
-            text = strRootName + "/" + strParent;
-            xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, text);
-            int num = 0;
-            checked
+            strXPath = strRootName + "/" + strParent;
+            xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
+            int i = 0;
+            while (i <= xmlNodeList.Count - 1)
             {
-                while (num <= xmlNodeList.Count - 1)
-                {
-                    xmlElement = (XmlElement)xmlNodeList.Item(num);
-                    stdBEIDUCategoria = new StdBEIDUCategoria();
-                    stdBEIDUCategoria.FromXmlDoc(objXmlDoc, text, xmlElement.Name);
-                    Insere(stdBEIDUCategoria);
-                    stdBEIDUCategoria = null;
-                    xmlElement = null;
-                    num++;
-                }
+                xmlElement = (XmlElement)xmlNodeList.Item(i);
+                objCategoria = new StdBEIDUCategoria();
+                objCategoria.FromXmlDoc(objXmlDoc, strXPath, xmlElement.Name);
+                Insere(objCategoria);
+                objCategoria = null;
+                xmlElement = null;
+                i++;
             }
         }
 
@@ -175,14 +172,11 @@ namespace StdPlatBE100
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
-            int num = 1;
-            checked
+            int i = 1;
+            foreach (StdBEIDUCategoria objCategoria in this)
             {
-                foreach (StdBEIDUCategoria item in (IEnumerable)this)
-                {
-                    item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_CATEGORY + "_" + num);
-                    num++;
-                }
+                objCategoria.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_CATEGORY + "_" + i);
+                i++;
             }
         }
 
@@ -196,9 +190,9 @@ namespace StdPlatBE100
             try
             {
                 result = "";
-                foreach (StdBEIDUCategoria item in (IEnumerable)this)
+                foreach (StdBEIDUCategoria objCategoria in this)
                 {
-                    result = ((result != "") ? (result + strSeparador + item.Categoria) : item.Categoria);
+                    result = ((result != "") ? (result + strSeparador + objCategoria.Categoria) : objCategoria.Categoria);
                 }
                 return result;
             }

@@ -66,33 +66,30 @@ namespace StdPlatBE100
 
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string text = strParent + "/" + strSelf;
-            XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            if (oElement == null)
             {
-                if (elem == null)
-                {
-                    return;
-                }
-                // Boolean attributes accept "True"/"False" or numeric text; any nonzero number
-                // counts as true.
-                string text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_USERINDEPENDENT);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnResIndependentes = bool.TryParse(text2, out m_blnResIndependentes) ? m_blnResIndependentes : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_MANUALEXEC);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnExecManual = bool.TryParse(text2, out m_blnExecManual) ? m_blnExecManual : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_MINBREAK);
-                if (Strings.Len(text2) > 0)
-                {
-                    // The interval is parsed as a double and rounded to an int, so "15.0" gives
-                    // 15. Its unit is not stated anywhere in this code.
-                    m_intIntervaloMin = Convert.ToInt32(double.Parse(text2));
-                }
+                return;
+            }
+            // Boolean attributes accept "True"/"False" or numeric text; any nonzero number
+            // counts as true.
+            string strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_USERINDEPENDENT);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnResIndependentes = bool.TryParse(strValue, out m_blnResIndependentes) ? m_blnResIndependentes : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_MANUALEXEC);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnExecManual = bool.TryParse(strValue, out m_blnExecManual) ? m_blnExecManual : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_MINBREAK);
+            if (Strings.Len(strValue) > 0)
+            {
+                // The interval is parsed as a double and rounded to an int, so "15.0" gives
+                // 15. Its unit is not stated anywhere in this code.
+                m_intIntervaloMin = Convert.ToInt32(double.Parse(strValue));
             }
         }
 
@@ -100,14 +97,11 @@ namespace StdPlatBE100
         {
             // Creates the Execution element before the attributes are set on it.
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string text = strParent + "/" + strSelf;
-            XmlElement xmlElement = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
-            {
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_USERINDEPENDENT, (object)m_blnResIndependentes);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_MANUALEXEC, (object)m_blnExecManual);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_MINBREAK, (object)m_intIntervaloMin);
-            }
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_USERINDEPENDENT, m_blnResIndependentes);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_MANUALEXEC, m_blnExecManual);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_MINBREAK, m_intIntervaloMin);
         }
     }
 }

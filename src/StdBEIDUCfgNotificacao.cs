@@ -78,62 +78,59 @@ namespace StdPlatBE100
 
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string text = strParent + "/" + strSelf;
-            XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            // With no Notification element, both switches and both detail objects keep their
+            // current values.
+            if (oElement == null)
             {
-                // With no Notification element, both switches and both detail objects keep their
-                // current values.
-                if (elem == null)
-                {
-                    return;
-                }
-                string text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_EMAIL);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnMail = bool.TryParse(text2, out m_blnMail) ? m_blnMail : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_SMS);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnSMS = bool.TryParse(text2, out m_blnSMS) ? m_blnSMS : Convert.ToBoolean(double.Parse(text2));
-                }
-                // Detail settings are loaded only for enabled channels; a disabled channel's
-                // ConfigMail or ConfigSMS keeps its previous value.
-                if (m_blnMail)
-                {
-                    m_objConfigMail = new StdBEIDUMail();
-                    m_objConfigMail.FromXmlDoc(objXmlDoc, text, XML_EMAIL);
-                }
-                if (m_blnSMS)
-                {
-                    m_objConfigSMS = new StdBEIDUSms();
-                    m_objConfigSMS.FromXmlDoc(objXmlDoc, text, XML_SMS);
-                }
+                return;
+            }
+            string strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_EMAIL);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnMail = bool.TryParse(strValue, out m_blnMail) ? m_blnMail : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_SMS);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnSMS = bool.TryParse(strValue, out m_blnSMS) ? m_blnSMS : Convert.ToBoolean(double.Parse(strValue));
+            }
+            // Detail settings are loaded only for enabled channels; a disabled channel's
+            // ConfigMail or ConfigSMS keeps its previous value.
+            if (m_blnMail)
+            {
+                m_objConfigMail = new StdBEIDUMail();
+                m_objConfigMail.FromXmlDoc(objXmlDoc, strXmlGetPath, XML_EMAIL);
+            }
+            if (m_blnSMS)
+            {
+                m_objConfigSMS = new StdBEIDUSms();
+                m_objConfigSMS.FromXmlDoc(objXmlDoc, strXmlGetPath, XML_SMS);
             }
         }
 
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string text = strParent + "/" + strSelf;
-            XmlElement xmlElement = StdXmlHelper.XmlGetElement(objXmlDoc, text);
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
             // The flags are written as attributes named Email and SMS, alongside child elements
             // that carry the same names.
-            StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_EMAIL, (object)m_blnMail);
-            StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_SMS, (object)m_blnSMS);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_EMAIL, m_blnMail);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_SMS, m_blnSMS);
             if (m_blnMail)
             {
                 // The child element is added here and then added again by the detail object's own
                 // ToXmlDoc, so two sibling elements result; on reading, the path resolves to
                 // whichever the helper finds first.
-                StdXmlHelper.XmlAddChildElement(objXmlDoc, text, XML_EMAIL, "");
-                m_objConfigMail.ToXmlDoc(objXmlDoc, text, XML_EMAIL);
+                StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_EMAIL, "");
+                m_objConfigMail.ToXmlDoc(objXmlDoc, strXmlGetPath, XML_EMAIL);
             }
             if (m_blnSMS)
             {
-                StdXmlHelper.XmlAddChildElement(objXmlDoc, text, XML_SMS, "");
-                m_objConfigSMS.ToXmlDoc(objXmlDoc, text, XML_SMS);
+                StdXmlHelper.XmlAddChildElement(objXmlDoc, strXmlGetPath, XML_SMS, "");
+                m_objConfigSMS.ToXmlDoc(objXmlDoc, strXmlGetPath, XML_SMS);
             }
         }
     }

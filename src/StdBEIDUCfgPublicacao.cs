@@ -198,82 +198,76 @@ namespace StdPlatBE100
 
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string text = strParent + "/" + strSelf;
-            XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            if (elem == null)
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            if (oElement == null)
             {
                 return;
             }
             // Type and Format are stored as enum integers; non-integer text throws.
-            string text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_TYPE);
-            checked
+            string strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_TYPE);
+            if (Strings.Len(strValue) > 0)
             {
-                if (Strings.Len(text2) > 0)
-                {
-                    m_enumPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)Convert.ToInt32(text2);
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_FORMAT);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_enumFormato = (StdBETipos.EnumFormatoExportacaoMail)Convert.ToInt32(text2);
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_ZIP);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnCompressao = bool.TryParse(text2, out m_blnCompressao) ? m_blnCompressao : Convert.ToBoolean(double.Parse(text2));
-                }
-                // Path, URL and file name are taken as they are, including when they are empty,
-                // with no defaulting.
-                m_strCaminho = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_PATH);
-                m_strURL = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_URL);
-                m_strNomeFicheiro = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_FILENAME);
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_PORT);
-                if (Strings.Len(text2) > 0)
-                {
-                    // The port is parsed as a double and rounded, so "21.0" gives 21; values
-                    // beyond the int range throw.
-                    m_lngPorta = Convert.ToInt32(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_SUFFIX);
-                if (Strings.Len(text2) > 0)
-                {
-                    // Boolean attributes accept "True"/"False" or numeric text, as written by
-                    // ToXmlDoc or by numeric writers.
-                    m_blnSufixo = bool.TryParse(text2, out m_blnSufixo) ? m_blnSufixo : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_EXPORTGRAPHIC);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnExportarGrafico = bool.TryParse(text2, out m_blnExportarGrafico) ? m_blnExportarGrafico : Convert.ToBoolean(double.Parse(text2));
-                }
-                m_strUserName = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_USERNAME);
-                // The password is read back exactly as it was written by ToXmlDoc, as a plain
-                // attribute.
-                m_strPassword = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_PASSWORD);
+                m_enumPublicacao = (StdBETipos.EnumTipoPublicacoesAlertasUtilizador)Convert.ToInt32(strValue);
             }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_FORMAT);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_enumFormato = (StdBETipos.EnumFormatoExportacaoMail)Convert.ToInt32(strValue);
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_ZIP);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnCompressao = bool.TryParse(strValue, out m_blnCompressao) ? m_blnCompressao : Convert.ToBoolean(double.Parse(strValue));
+            }
+            // Path, URL and file name are taken as they are, including when they are empty,
+            // with no defaulting.
+            m_strCaminho = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_PATH);
+            m_strURL = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_URL);
+            m_strNomeFicheiro = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_FILENAME);
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_PORT);
+            if (Strings.Len(strValue) > 0)
+            {
+                // The port is parsed as a double and rounded, so "21.0" gives 21; values
+                // beyond the int range throw.
+                m_lngPorta = Convert.ToInt32(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_SUFFIX);
+            if (Strings.Len(strValue) > 0)
+            {
+                // Boolean attributes accept "True"/"False" or numeric text, as written by
+                // ToXmlDoc or by numeric writers.
+                m_blnSufixo = bool.TryParse(strValue, out m_blnSufixo) ? m_blnSufixo : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_EXPORTGRAPHIC);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnExportarGrafico = bool.TryParse(strValue, out m_blnExportarGrafico) ? m_blnExportarGrafico : Convert.ToBoolean(double.Parse(strValue));
+            }
+            m_strUserName = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_USERNAME);
+            // The password is read back exactly as it was written by ToXmlDoc, as a plain
+            // attribute.
+            m_strPassword = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_PASSWORD);
         }
 
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string text = strParent + "/" + strSelf;
-            XmlElement xmlElement = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
-            {
-                // Enums are written as integers so that FromXmlDoc's Convert.ToInt32 can read them
-                // back.
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_TYPE, (object)(int)m_enumPublicacao);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_FORMAT, (object)(int)m_enumFormato);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_ZIP, (object)m_blnCompressao);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_PATH, m_strCaminho);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_FILENAME, m_strNomeFicheiro);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_SUFFIX, (object)m_blnSufixo);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_PORT, (object)m_lngPorta);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_URL, m_strURL);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_USERNAME, m_strUserName);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_PASSWORD, m_strPassword);
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_EXPORTGRAPHIC, (object)m_blnExportarGrafico);
-            }
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            // Enums are written as integers so that FromXmlDoc's Convert.ToInt32 can read them
+            // back.
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_TYPE, (int)m_enumPublicacao);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_FORMAT, (int)m_enumFormato);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_ZIP, m_blnCompressao);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_PATH, m_strCaminho);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_FILENAME, m_strNomeFicheiro);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_SUFFIX, m_blnSufixo);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_PORT, m_lngPorta);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_URL, m_strURL);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_USERNAME, m_strUserName);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_PASSWORD, m_strPassword);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_EXPORTGRAPHIC, m_blnExportarGrafico);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace StdPlatBE100
         /// With no parent the element named by strSelf is taken as the document root; with a parent
         /// the path becomes "parent/self".
         /// </summary>
-        public void FromXmlDoc(XmlDocument objXmlDoc, string strParent = "", string strSelf = "Configuration")
+        public void FromXmlDoc(XmlDocument objXmlDoc, string strParent = "", string strSelf = InternalVar.XML_ROOTCFG)
         {
             string strXmlGetPath = "";
             if (Strings.Len(strParent) > 0)
@@ -90,18 +90,18 @@ namespace StdPlatBE100
             }
 
             //Ler a configuração da parte da Notificação
-            ConfiguracoesNotificacao.FromXmlDoc(objXmlDoc, strXmlGetPath, "Post-Execution/Notification");
+            ConfiguracoesNotificacao.FromXmlDoc(objXmlDoc, strXmlGetPath, InternalVar.XML_CFGNOTIFICACAO);
             //Ler a configuração da parte da Publicação
-            ConfiguracoesPublicacao.FromXmlDoc(objXmlDoc, strXmlGetPath, "Post-Execution/Publish");
+            ConfiguracoesPublicacao.FromXmlDoc(objXmlDoc, strXmlGetPath, InternalVar.XML_CFGPUBLICACAO);
             //Ler a configuração da parte da Execução
-            ConfiguracoesExecucao.FromXmlDoc(objXmlDoc, strXmlGetPath, "Execution");
+            ConfiguracoesExecucao.FromXmlDoc(objXmlDoc, strXmlGetPath, InternalVar.XML_CFGEXECUCAO);
         }
 
         /// <summary>
         /// Builds the same layout that FromXmlDoc reads, so element names and nesting here must
         /// stay in step with it.
         /// </summary>
-        public void ToXmlDoc(XmlDocument objXmlDoc, string strParent = "", string strSelf = "Configuration")
+        public void ToXmlDoc(XmlDocument objXmlDoc, string strParent = "", string strSelf = InternalVar.XML_ROOTCFG)
         {
             string strXmlGetPath = "";
             if (Strings.Len(strParent) > 0)
@@ -124,7 +124,7 @@ namespace StdPlatBE100
             //Escrever a configuração da parte da Publicação
             ConfiguracoesPublicacao.ToXmlDoc(objXmlDoc, strXmlGetPath + "/Post-Execution", "Publish");
             //Escrever a configuração da parte da Execução
-            ConfiguracoesExecucao.ToXmlDoc(objXmlDoc, strXmlGetPath, "Execution");
+            ConfiguracoesExecucao.ToXmlDoc(objXmlDoc, strXmlGetPath, InternalVar.XML_CFGEXECUCAO);
         }
 
         /// <summary>
@@ -134,8 +134,8 @@ namespace StdPlatBE100
         public string ToXmlDocString()
         {
             XmlDocument objXmlDoc = new XmlDocument();
-            ToXmlDoc(objXmlDoc, "", "Configuration");
-            return Convert.ToString(objXmlDoc.InnerXml);
+            ToXmlDoc(objXmlDoc, "", InternalVar.XML_ROOTCFG);
+            return objXmlDoc.InnerXml;
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace StdPlatBE100
         {
             XmlDocument objXmlDoc = new XmlDocument();
             objXmlDoc.LoadXml(strXml);
-            FromXmlDoc(objXmlDoc, "", "Configuration");
+            FromXmlDoc(objXmlDoc, "", InternalVar.XML_ROOTCFG);
         }
 
         ~StdBEIDUConfiguracao()

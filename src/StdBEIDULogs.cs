@@ -30,15 +30,13 @@ namespace StdPlatBE100
 			this.m_objCol = null;
 		}
 
-		//-----------------------------b
+		//-----------------------------
 		//property
 		//-----------------------------
 		public StdBEIDULog GetEdita(object vntIndex)
 		{
 			// Returns null on a missing index or key, or on a type mismatch, rather than
 			// propagating the error.
-			StdBEIDULog functionReturnValue = null;
-
 			StdBEIDULog objResult = null;
 
 			try
@@ -50,8 +48,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens

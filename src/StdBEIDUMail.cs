@@ -112,80 +112,74 @@ namespace StdPlatBE100
 
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string text = strParent + "/" + strSelf;
-            // There is no null check on elem here; a missing element depends on how
+            string strXmlGetPath = strParent + "/" + strSelf;
+            // There is no null check on oElement here; a missing element depends on how
             // XmlGetElementAttributeValue treats null.
-            XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            string text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_TIPOMAIL);
-            checked
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            string strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_TIPOMAIL);
+            if (Strings.Len(strValue) > 0)
             {
-                if (Strings.Len(text2) > 0)
+                m_enuTipoMail = (StdBETipos.EnumTipoExportacaoMail)Convert.ToInt32(strValue);
+            }
+            // Type must be read before Format, because it decides which enum the Format value
+            // belongs to.
+            if (m_enuTipoMail == StdBETipos.EnumTipoExportacaoMail.temaduExportaResultadosMailCorpo)
+            {
+                strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_FORMATOMAIL);
+                if (Strings.Len(strValue) > 0)
                 {
-                    m_enuTipoMail = (StdBETipos.EnumTipoExportacaoMail)Convert.ToInt32(text2);
+                    m_enuFormatoCorpoMail = (StdBETipos.EnumFormatoMensagemEmail)Convert.ToInt32(strValue);
                 }
-                // Type must be read before Format, because it decides which enum the Format value
-                // belongs to.
-                if (m_enuTipoMail == StdBETipos.EnumTipoExportacaoMail.temaduExportaResultadosMailCorpo)
+            }
+            else
+            {
+                strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_FORMATOMAIL);
+                if (Strings.Len(strValue) > 0)
                 {
-                    text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_FORMATOMAIL);
-                    if (Strings.Len(text2) > 0)
-                    {
-                        m_enuFormatoCorpoMail = (StdBETipos.EnumFormatoMensagemEmail)Convert.ToInt32(text2);
-                    }
+                    m_enuFormatoAnexoMail = (StdBETipos.EnumFormatoExportacaoMail)Convert.ToInt32(strValue);
                 }
-                else
-                {
-                    text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_FORMATOMAIL);
-                    if (Strings.Len(text2) > 0)
-                    {
-                        m_enuFormatoAnexoMail = (StdBETipos.EnumFormatoExportacaoMail)Convert.ToInt32(text2);
-                    }
-                    // Results sent as an attachment always use an HTML body, whatever body format
-                    // was set before.
-                    m_enuFormatoCorpoMail = StdBETipos.EnumFormatoMensagemEmail.tfmEmailHTML;
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_COMPRESSAO);
-                if (Strings.Len(text2) > 0)
-                {
-                    // Accepts both "True"/"False" and numeric text, where any nonzero number
-                    // counts as true. Other text throws.
-                    m_blnCompressao = bool.TryParse(text2, out m_blnCompressao) ? m_blnCompressao : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_TOPN);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_blnTopN = bool.TryParse(text2, out m_blnTopN) ? m_blnTopN : Convert.ToBoolean(double.Parse(text2));
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_NUMREGISTOS);
-                if (Strings.Len(text2) > 0)
-                {
-                    m_intNumRegistos = Convert.ToInt32(double.Parse(text2));
-                }
+                // Results sent as an attachment always use an HTML body, whatever body format
+                // was set before.
+                m_enuFormatoCorpoMail = StdBETipos.EnumFormatoMensagemEmail.tfmEmailHTML;
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_COMPRESSAO);
+            if (Strings.Len(strValue) > 0)
+            {
+                // Accepts both "True"/"False" and numeric text, where any nonzero number
+                // counts as true. Other text throws.
+                m_blnCompressao = bool.TryParse(strValue, out m_blnCompressao) ? m_blnCompressao : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_TOPN);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_blnTopN = bool.TryParse(strValue, out m_blnTopN) ? m_blnTopN : Convert.ToBoolean(double.Parse(strValue));
+            }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_NUMREGISTOS);
+            if (Strings.Len(strValue) > 0)
+            {
+                m_intNumRegistos = Convert.ToInt32(double.Parse(strValue));
             }
         }
 
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string text = strParent + "/" + strSelf;
-            XmlElement xmlElement = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_TIPOMAIL, ((int)m_enuTipoMail).ToString());
+            // Only the attachment type writes the attachment format. Every other type writes
+            // the body format, which mirrors the read side.
+            if (m_enuTipoMail == StdBETipos.EnumTipoExportacaoMail.temaduExportaResultadosMailAnexo)
             {
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_TIPOMAIL, ((int)m_enuTipoMail).ToString());
-                // Only the attachment type writes the attachment format. Every other type writes
-                // the body format, which mirrors the read side.
-                if (m_enuTipoMail == StdBETipos.EnumTipoExportacaoMail.temaduExportaResultadosMailAnexo)
-                {
-                    StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_FORMATOMAIL, ((int)m_enuFormatoAnexoMail).ToString());
-                }
-                else
-                {
-                    StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_FORMATOMAIL, ((int)m_enuFormatoCorpoMail).ToString());
-                }
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_COMPRESSAO, m_blnCompressao.ToString());
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_TOPN, m_blnTopN.ToString());
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_NUMREGISTOS, m_intNumRegistos.ToString());
+                StdXmlHelper.XmlAddElementAttribute(oElement, XML_FORMATOMAIL, ((int)m_enuFormatoAnexoMail).ToString());
             }
+            else
+            {
+                StdXmlHelper.XmlAddElementAttribute(oElement, XML_FORMATOMAIL, ((int)m_enuFormatoCorpoMail).ToString());
+            }
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_COMPRESSAO, m_blnCompressao.ToString());
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_TOPN, m_blnTopN.ToString());
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_NUMREGISTOS, m_intNumRegistos.ToString());
         }
     }
 }

@@ -132,9 +132,9 @@ namespace StdPlatBE100
 			objXmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
 
 
-			for (int Param = 0, loopTo = objXmlNodeList.Count - 1; Param <= loopTo; Param++)
+			for (int i = 0; i < objXmlNodeList.Count; i++)
 			{
-				objXmlElement = (XmlElement)objXmlNodeList.Item(Param);
+				objXmlElement = (XmlElement)objXmlNodeList.Item(i);
 
 				objStdBEIDUParametro = new StdBEIDUParametro();
 				// Each child is read through its own element name under root/parent.
@@ -154,11 +154,11 @@ namespace StdPlatBE100
 
 			int Contador = 1;
 
-			foreach (StdBEIDUParametro StdBEIDUParametro_loopVariable in this)
+			foreach (StdBEIDUParametro objElemento in this)
 			{
 				// Parameters are written as Parameter_1, Parameter_2, and so on by enumeration
 				// order.
-				StdBEIDUParametro_loopVariable.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "Parameter_" + Conversions.ToString(Contador));
+				objElemento.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "Parameter_" + Conversions.ToString(Contador));
 				Contador = Contador + 1;
 			}
 		}

@@ -37,8 +37,6 @@ namespace StdPlatBE100
 		//-----------------------------
 		public StdBEIDUPerfil GetEdita(object vntIndex)
 		{
-			StdBEIDUPerfil functionReturnValue = null;
-
 			StdBEIDUPerfil objResult = null;
 
 			try
@@ -50,8 +48,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens
@@ -127,7 +124,7 @@ namespace StdPlatBE100
 		{
 			System.Xml.XmlNodeList objXmlList = null;
 			System.Xml.XmlElement objXmlElem = null;
-			StdBEIDUPerfil objIDU = null;
+			StdBEIDUPerfil objPerfil = null;
 
 			string StrCaminho = "";
 
@@ -143,10 +140,10 @@ namespace StdPlatBE100
 			{
 				objXmlElem = (System.Xml.XmlElement)objXmlList.Item(i);
 
-				objIDU = new StdBEIDUPerfil();
-				objIDU.FromXmlDoc(objXmlDoc, StrCaminho, objXmlElem.Name);
-				Insere(objIDU);
-				objIDU = null;
+				objPerfil = new StdBEIDUPerfil();
+				objPerfil.FromXmlDoc(objXmlDoc, StrCaminho, objXmlElem.Name);
+				Insere(objPerfil);
+				objPerfil = null;
 				objXmlElem = null;
 			}
 		}
@@ -158,9 +155,9 @@ namespace StdPlatBE100
 			// The numbering starts at 1.
 			int iPerfilCounter = 1;
 
-			foreach (StdBEIDUPerfil objIDU in this)
+			foreach (StdBEIDUPerfil objPerfil in this)
 			{
-				objIDU.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_PERFIL + "_" + (iPerfilCounter++).ToString());
+				objPerfil.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, XML_PERFIL + "_" + (iPerfilCounter++).ToString());
 			}
 		}
 
@@ -173,15 +170,15 @@ namespace StdPlatBE100
 			System.Text.StringBuilder objCsv = new System.Text.StringBuilder();
 			string StrResult;
 
-			foreach (StdBEIDUPerfil objIDU in this.m_objCol.Values)
+			foreach (StdBEIDUPerfil objPerfil in this.m_objCol.Values)
 			{
 				if (blnLocal)
 				{
-					objCsv.Append(objIDU.PerfilLocal + ",");
+					objCsv.Append(objPerfil.PerfilLocal + ",");
 				}
 				else
 				{
-					objCsv.Append(objIDU.Perfil + ",");
+					objCsv.Append(objPerfil.Perfil + ",");
 				}
 			}
 			StrResult = objCsv.ToString();

@@ -38,8 +38,6 @@ namespace StdPlatBE100
 		//-----------------------------
 		public StdBEIDUResultado GetEdita(object vntIndex)
 		{
-			StdBEIDUResultado functionReturnValue = null;
-
 			StdBEIDUResultado objResult = null;
 
 			try
@@ -51,8 +49,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens

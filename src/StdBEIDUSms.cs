@@ -80,35 +80,32 @@ namespace StdPlatBE100
 
         internal void FromXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
-            string text = strParent + "/" + strSelf;
-            XmlElement elem = StdXmlHelper.XmlGetElement(objXmlDoc, text);
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
             // With no SMS element present, every field keeps its current value.
-            if (elem == null)
+            if (oElement == null)
             {
                 return;
             }
-            string text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_ORIENTACAO);
-            checked
+            string strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_ORIENTACAO);
+            if (Strings.Len(strValue) > 0)
             {
-                if (Strings.Len(text2) > 0)
-                {
-                    // The orientation is stored as the enum's integer value; text that is not an
-                    // integer throws here.
-                    m_enuOrientacao = (StdBETipos.EnumOrientacaoSMS)Convert.ToInt32(text2);
-                }
-                text2 = StdXmlHelper.XmlGetElementAttributeValue(elem, XML_NUMREGISTOS);
-                if (Strings.Len(text2) > 0)
-                {
-                    // Parsed as a double first, so a value such as "5.0" is accepted. It is
-                    // rounded to an int and overflows throw under checked.
-                    m_intNumRegistos = Convert.ToInt32(double.Parse(text2));
-                }
-                // TopN is derived from the count rather than stored, so any positive count
-                // switches the limit on.
-                m_blnTopN = m_intNumRegistos > 0;
-                m_objCamposSMS = new StdBEIDUCamposSMS();
-                m_objCamposSMS.FromXmlDoc(objXmlDoc, text, XML_SMSFIELDS);
+                // The orientation is stored as the enum's integer value; text that is not an
+                // integer throws here.
+                m_enuOrientacao = (StdBETipos.EnumOrientacaoSMS)Convert.ToInt32(strValue);
             }
+            strValue = StdXmlHelper.XmlGetElementAttributeValue(oElement, XML_NUMREGISTOS);
+            if (Strings.Len(strValue) > 0)
+            {
+                // Parsed as a double first, so a value such as "5.0" is accepted. It is
+                // rounded to an int, and overflows throw.
+                m_intNumRegistos = Convert.ToInt32(double.Parse(strValue));
+            }
+            // TopN is derived from the count rather than stored, so any positive count
+            // switches the limit on.
+            m_blnTopN = m_intNumRegistos > 0;
+            m_objCamposSMS = new StdBEIDUCamposSMS();
+            m_objCamposSMS.FromXmlDoc(objXmlDoc, strXmlGetPath, XML_SMSFIELDS);
         }
 
         /// <summary>
@@ -117,14 +114,11 @@ namespace StdPlatBE100
         internal void ToXmlDoc(XmlDocument objXmlDoc, string strParent, string strSelf)
         {
             StdXmlHelper.XmlAddChildElement(objXmlDoc, strParent, strSelf, "");
-            string text = strParent + "/" + strSelf;
-            XmlElement xmlElement = StdXmlHelper.XmlGetElement(objXmlDoc, text);
-            checked
-            {
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_ORIENTACAO, ((int)m_enuOrientacao).ToString());
-                StdXmlHelper.XmlAddElementAttribute(xmlElement, XML_NUMREGISTOS, m_intNumRegistos.ToString());
-                m_objCamposSMS.ToXmlDoc(objXmlDoc, text, XML_SMSFIELDS);
-            }
+            string strXmlGetPath = strParent + "/" + strSelf;
+            XmlElement oElement = StdXmlHelper.XmlGetElement(objXmlDoc, strXmlGetPath);
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_ORIENTACAO, ((int)m_enuOrientacao).ToString());
+            StdXmlHelper.XmlAddElementAttribute(oElement, XML_NUMREGISTOS, m_intNumRegistos.ToString());
+            m_objCamposSMS.ToXmlDoc(objXmlDoc, strXmlGetPath, XML_SMSFIELDS);
         }
     }
 }

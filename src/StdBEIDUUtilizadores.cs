@@ -57,13 +57,13 @@ namespace StdPlatBE100
 
 		public void InsereNovo(string strIdIndicador, string strPerfil, string strUtilizador, bool blnActivo, bool blnMonitorNegocios)
 		{
-			StdBEIDUUtilizador stdBEIDUUtilizador = new StdBEIDUUtilizador();
-			stdBEIDUUtilizador.IdIndicador = strIdIndicador;
-			stdBEIDUUtilizador.Perfil = strPerfil;
-			stdBEIDUUtilizador.Utilizador = strUtilizador;
-			stdBEIDUUtilizador.Activo = blnActivo;
-			stdBEIDUUtilizador.NoMonitorNegocios = blnMonitorNegocios;
-			Insere(stdBEIDUUtilizador);
+			StdBEIDUUtilizador objUtilizador = new StdBEIDUUtilizador();
+			objUtilizador.IdIndicador = strIdIndicador;
+			objUtilizador.Perfil = strPerfil;
+			objUtilizador.Utilizador = strUtilizador;
+			objUtilizador.Activo = blnActivo;
+			objUtilizador.NoMonitorNegocios = blnMonitorNegocios;
+			Insere(objUtilizador);
 		}
 
 		public void Remove(object vntIndex)
@@ -83,20 +83,20 @@ namespace StdPlatBE100
 		/// </summary>
 		public string Extenso()
 		{
-			string text = "";
-			var string_ = new System.Text.StringBuilder();
-			foreach (StdBEIDUUtilizador item in m_objCol.Values)
+			string strExtenso = "";
+			var sbExtenso = new System.Text.StringBuilder();
+			foreach (StdBEIDUUtilizador objUtilizador in m_objCol.Values)
 			{
-				string_.Append(item.Utilizador + ",");
+				sbExtenso.Append(objUtilizador.Utilizador + ",");
 			}
-			string text2 = string_.ToString();
+			string strLista = sbExtenso.ToString();
 			// Removes the trailing comma appended by the loop; the string is only non-empty when
 			// at least one user was appended.
-			if (System.Convert.ToDouble(Strings.Len(text2)) > 0)
+			if (Strings.Len(strLista) > 0)
             {
-                text = text2.Substring(0, System.Math.Min(Strings.Len(text2) - 1, text2.Length));
+                strExtenso = strLista.Substring(0, System.Math.Min(Strings.Len(strLista) - 1, strLista.Length));
             }
-			return text;
+			return strExtenso;
 		}
 
 		/// <summary>
@@ -107,21 +107,21 @@ namespace StdPlatBE100
 		{
 			XmlNodeList xmlNodeList = null;
 			XmlElement xmlElement = null;
-			StdBEIDUUtilizador stdBEIDUUtilizador = null;
-			string text = "";
+			StdBEIDUUtilizador objUtilizador = null;
+			string strXPath = "";
 			RemoveTodos();
-			text = strRootName + "/" + strParent;
-			xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, text);
-			int num = 0;
-			while (num <= xmlNodeList.Count - 1)
+			strXPath = strRootName + "/" + strParent;
+			xmlNodeList = StdXmlHelper.XmlSelectChildren(objXmlDoc, strXPath);
+			int i = 0;
+			while (i <= xmlNodeList.Count - 1)
 			{
-				xmlElement = (XmlElement)xmlNodeList.Item(num);
-				stdBEIDUUtilizador = new StdBEIDUUtilizador();
-				stdBEIDUUtilizador.FromXmlDoc(objXmlDoc, text, xmlElement.Name);
-				Insere(stdBEIDUUtilizador);
-				stdBEIDUUtilizador = null;
+				xmlElement = (XmlElement)xmlNodeList.Item(i);
+				objUtilizador = new StdBEIDUUtilizador();
+				objUtilizador.FromXmlDoc(objXmlDoc, strXPath, xmlElement.Name);
+				Insere(objUtilizador);
+				objUtilizador = null;
 				xmlElement = null;
-				num++;
+				i++;
 			}
 		}
 
@@ -132,11 +132,11 @@ namespace StdPlatBE100
 		internal void ToXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
 		{
 			StdXmlHelper.XmlAddChildElement(objXmlDoc, strRootName, strParent, "");
-			int num = 1;
-			foreach (StdBEIDUUtilizador item in this)
+			int i = 1;
+			foreach (StdBEIDUUtilizador objUtilizador in this)
 			{
-				item.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "User_" + num);
-				num++;
+				objUtilizador.ToXmlDoc(objXmlDoc, strRootName + "/" + strParent, "User_" + i);
+				i++;
 			}
 		}
 

@@ -37,8 +37,6 @@ namespace StdPlatBE100
 		{
 			// Returns null instead of throwing when the index or key is not found or the item
 			// cannot be cast.
-			StdBEIDU functionReturnValue = null;
-
 			StdBEIDU objResult = null;
 
 			try
@@ -50,8 +48,7 @@ namespace StdPlatBE100
 				objResult = null;
 			}
 
-			functionReturnValue = objResult;
-			return functionReturnValue;
+			return objResult;
 		}
 
 		public int NumItens
