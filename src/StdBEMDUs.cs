@@ -19,18 +19,18 @@ namespace StdPlatBE100
         //Retorna uma propriedade desta coleccao
         public StdBEMDU GetEdita(object vntIndex)
         {
-            StdBEMDU se = null;
+            StdBEMDU objElemento = null;
             try
             {
                 // An unknown key or index, or an item of another type, gives null instead of
                 // throwing.
-                se = (StdBEMDU)m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEMDU)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                se = null;
+                objElemento = null;
             }
-            return se;
+            return objElemento;
         }
 
         public int NumItens
