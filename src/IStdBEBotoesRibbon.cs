@@ -33,7 +33,7 @@ namespace StdPlatBE100
         /// Insere um item na lista
         /// </summary>
         [DispId(0)]
-        object Insere(StdBEBotaoRibbon objPainel);
+        object Insere(StdBEBotaoRibbon objBotao);
 
         /// <summary>
         /// Remove o item com o identificador especificado

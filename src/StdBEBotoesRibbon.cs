@@ -23,12 +23,12 @@ namespace StdPlatBE100
         /// <summary>
         /// Adiciona um objecto à coleçao de acordo a chave especificada
         /// </summary>
-        /// <param name="objPainel">Objecto StdBEBotaoRibbon</param>
+        /// <param name="objBotao">Objecto StdBEBotaoRibbon</param>
         /// <returns></returns>
-        public object Insere(StdBEBotaoRibbon objPainel)
+        public object Insere(StdBEBotaoRibbon objBotao)
         {
             // Keyed by Id, so inserting two buttons with the same Id fails in the dictionary.
-            m_objCol.Add(objPainel.Id, objPainel);
+            m_objCol.Add(objBotao.Id, objBotao);
             return null;
         }
 

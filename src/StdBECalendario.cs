@@ -570,17 +570,17 @@ namespace StdPlatBE100
 		/// <remarks></remarks>
 		internal bool FromXmlDoc(XmlDocument objXmlDoc, string strRootName, string strParent)
 		{
-			bool functionReturnValue = false;
+			bool blnSucesso = false;
 			// The path must match the one ToXmlDoc built from the same root and parent names,
 			// otherwise the child count is zero and nothing is read.
 			string strCurNode = strRootName + "/" + strParent;
 
 			//Caso não tenha registos de filhos devolve falhado
 			if (StdXmlHelper.XmlCountChildNodes(objXmlDoc, strCurNode) == 0) {
-				functionReturnValue = false;
+				blnSucesso = false;
 			} else {
 				//Retorna Sucesso
-				functionReturnValue = true;
+				blnSucesso = true;
 				//Converte Valores
 				mId = StdXmlHelper.XmlGetElementValue(objXmlDoc, strCurNode + "/" + XML_ID);
 				string strActiva = StdXmlHelper.XmlGetElementValue(objXmlDoc, strCurNode + "/" + XML_ACTIVO);
@@ -654,7 +654,7 @@ namespace StdPlatBE100
 				string strRecuperaExecucoes = StdXmlHelper.XmlGetElementValue(objXmlDoc, strCurNode + "/" + XML_RECUPERAEXECUCOES);
 				m_blnRecuperaExecucoes = bool.TryParse(strRecuperaExecucoes, out m_blnRecuperaExecucoes) ? m_blnRecuperaExecucoes : Convert.ToBoolean(Double.Parse(strRecuperaExecucoes));
 			}
-			return functionReturnValue;
+			return blnSucesso;
 		}
 		//--------------------------------------------------------------------------/
 		/// <summary>
@@ -733,37 +733,35 @@ namespace StdPlatBE100
 		//--------------------------------------------------------------------------
 		private void ClonaInterno(StdBECalendario objCalendario)
 		{
-			// The Convert calls on values that already have the target type only return the same
-			// value; enums go through int and back unchanged.
-			Activa = Convert.ToBoolean(objCalendario.Activa);
-			DurComDataFim = Convert.ToBoolean(objCalendario.DurComDataFim);
-			DurDataFim = Convert.ToDateTime(objCalendario.DurDataFim);
-			DurDataInicio = Convert.ToDateTime(objCalendario.DurDataInicio);
-			FreqRecHoraFim = Convert.ToDateTime(objCalendario.FreqRecHoraFim);
-			FreqRecHoraInicio = Convert.ToDateTime(objCalendario.FreqRecHoraInicio);
-			FreqRecPeriodo = (StdBETipos.TipoPeriodoHorario) Convert.ToInt32(objCalendario.FreqRecPeriodo);
-			FreqRecQdePeriodo = Convert.ToInt32(objCalendario.FreqRecQdePeriodo);
-			Frequencia = (StdBETipos.TipoFrequencia) Convert.ToInt32(objCalendario.Frequencia);
-			FreqUnicaHora = Convert.ToDateTime(objCalendario.FreqUnicaHora);
-			Periodo = (StdBETipos.TipoPeriodo) Convert.ToInt32(objCalendario.Periodo);
-			PrDiarioDias = Convert.ToInt32(objCalendario.PrDiarioDias);
-			PrMensalDia = Convert.ToInt32(objCalendario.PrMensalDia);
-			PrMensalDiaSemana = (StdBETipos.TipoDiasSemana) Convert.ToInt32(objCalendario.PrMensalDiaSemana);
-			PrMensalMes = Convert.ToInt32(objCalendario.PrMensalMes);
-			PrMensalMeses = Convert.ToInt32(objCalendario.PrMensalMeses);
-			PrMensalNumDia = (StdBETipos.TipoNumDia) Convert.ToInt32(objCalendario.PrMensalNumDia);
-			PrMensalTipo = (StdBETipos.TipoMensal) Convert.ToInt32(objCalendario.PrMensalTipo);
-			PrSemanalSemana = Convert.ToInt32(objCalendario.PrSemanalSemana);
-			PrSemanalDomingo = Convert.ToBoolean(objCalendario.PrSemanalDomingo);
-			PrSemanalSegunda = Convert.ToBoolean(objCalendario.PrSemanalSegunda);
-			PrSemanalTerca = Convert.ToBoolean(objCalendario.PrSemanalTerca);
-			PrSemanalQuarta = Convert.ToBoolean(objCalendario.PrSemanalQuarta);
-			PrSemanalQuinta = Convert.ToBoolean(objCalendario.PrSemanalQuinta);
-			PrSemanalSexta = Convert.ToBoolean(objCalendario.PrSemanalSexta);
-			PrSemanalSabado = Convert.ToBoolean(objCalendario.PrSemanalSabado);
-			ProximaOcorrencia = Convert.ToDateTime(objCalendario.ProximaOcorrencia);
-			UltimaOcorrencia = Convert.ToDateTime(objCalendario.UltimaOcorrencia);
-			RecuperaExecucoes = Convert.ToBoolean(objCalendario.RecuperaExecucoes);
+			Activa = objCalendario.Activa;
+			DurComDataFim = objCalendario.DurComDataFim;
+			DurDataFim = objCalendario.DurDataFim;
+			DurDataInicio = objCalendario.DurDataInicio;
+			FreqRecHoraFim = objCalendario.FreqRecHoraFim;
+			FreqRecHoraInicio = objCalendario.FreqRecHoraInicio;
+			FreqRecPeriodo = objCalendario.FreqRecPeriodo;
+			FreqRecQdePeriodo = objCalendario.FreqRecQdePeriodo;
+			Frequencia = objCalendario.Frequencia;
+			FreqUnicaHora = objCalendario.FreqUnicaHora;
+			Periodo = objCalendario.Periodo;
+			PrDiarioDias = objCalendario.PrDiarioDias;
+			PrMensalDia = objCalendario.PrMensalDia;
+			PrMensalDiaSemana = objCalendario.PrMensalDiaSemana;
+			PrMensalMes = objCalendario.PrMensalMes;
+			PrMensalMeses = objCalendario.PrMensalMeses;
+			PrMensalNumDia = objCalendario.PrMensalNumDia;
+			PrMensalTipo = objCalendario.PrMensalTipo;
+			PrSemanalSemana = objCalendario.PrSemanalSemana;
+			PrSemanalDomingo = objCalendario.PrSemanalDomingo;
+			PrSemanalSegunda = objCalendario.PrSemanalSegunda;
+			PrSemanalTerca = objCalendario.PrSemanalTerca;
+			PrSemanalQuarta = objCalendario.PrSemanalQuarta;
+			PrSemanalQuinta = objCalendario.PrSemanalQuinta;
+			PrSemanalSexta = objCalendario.PrSemanalSexta;
+			PrSemanalSabado = objCalendario.PrSemanalSabado;
+			ProximaOcorrencia = objCalendario.ProximaOcorrencia;
+			UltimaOcorrencia = objCalendario.UltimaOcorrencia;
+			RecuperaExecucoes = objCalendario.RecuperaExecucoes;
 		}
 		//--------------------------------------------------------------------------
 		private void ClonaInterno(StdBE100.StdBECalendarioGeral objCalendario)

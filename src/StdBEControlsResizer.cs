@@ -28,7 +28,7 @@ namespace StdPlatBE100
         /// True from SaveFromSize until the first ResizeAll completes. The first resize uses it to
         /// reset the baseline.
         /// </summary>
-        private bool m_blnFormLoadFristTime = false;// indica que o FORM aparece pela 1ª vez ou não
+        private bool m_blnFormLoadFirstTime = false;// indica que o FORM aparece pela 1ª vez ou não
         private int m_intMinimalHeight = 0;
         private int m_intMinimalWidth = 0;
         private int m_intSetMinimalHeight = 0;
@@ -173,7 +173,7 @@ namespace StdPlatBE100
                 }
 
                 //Verifica se o form esta maximixado na 1ª vez que corre a função resize
-                if ((m_objFrmTemp.WindowState == FormWindowState.Maximized) && (m_blnFormLoadFristTime == true))
+                if ((m_objFrmTemp.WindowState == FormWindowState.Maximized) && (m_blnFormLoadFirstTime == true))
                 {
                     // A form that opens maximized measures its change from the minimum client
                     // size, not from the already-maximized one.
@@ -182,7 +182,7 @@ namespace StdPlatBE100
                 }
 
                 //Verifica se o form esta normal na 1ª vez que corre a função resize
-                if ((m_objFrmTemp.WindowState == FormWindowState.Normal) && (m_blnFormLoadFristTime == true))
+                if ((m_objFrmTemp.WindowState == FormWindowState.Normal) && (m_blnFormLoadFirstTime == true))
                 {
                     // A form that opens at exactly its minimum outer size takes its current client
                     // area as the baseline.
@@ -319,7 +319,7 @@ namespace StdPlatBE100
                     m_typMySize.Height = Convert.ToInt32(m_objFrmTemp.ClientRectangle.Height * 15);
                 }
 
-                m_blnFormLoadFristTime = false;//depois do 1ª resize (ao fazer load do form) coloca false
+                m_blnFormLoadFirstTime = false;//depois do 1ª resize (ao fazer load do form) coloca false
 
             }
             catch
@@ -388,7 +388,7 @@ namespace StdPlatBE100
 
 
             // Marks the next ResizeAll as the first one, so it re-evaluates the baseline.
-            m_blnFormLoadFristTime = true;
+            m_blnFormLoadFirstTime = true;
         }
 
         private struct TypeFrmSize

@@ -32,7 +32,7 @@ namespace StdPlatBE100
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)(m_colCol.Values.GetEnumerator());
+            return m_colCol.Values.GetEnumerator();
         }
 
         #endregion ICollection Members
@@ -44,7 +44,7 @@ namespace StdPlatBE100
             try
             {
                 // Lookup is by int position only. A string key throws and yields null.
-                objValor = (StdBEIndice)m_colCol.GetItem((object)(int)vntIndex);
+                objValor = (StdBEIndice)m_colCol.GetItem((int)vntIndex);
             }
             catch
             {
@@ -73,7 +73,7 @@ namespace StdPlatBE100
         public void Remove(object vntIndex)
         {
             // Removal is by int position only, and it is not guarded, unlike GetEdita.
-            m_colCol.RemoveItem((object)(int)vntIndex);
+            m_colCol.RemoveItem((int)vntIndex);
         }
 
         public void RemoveTodos()

@@ -32,17 +32,17 @@ namespace StdPlatBE100
 
         public StdBEModulo GetEdita(object vntIndex)
         {
-            StdBEModulo sm = null;
+            StdBEModulo objModulo = null;
             try
             {
                 // A missing key or position returns null, so callers must check the result.
-                sm = (StdBEModulo)m_objCol.GetItem(vntIndex);
+                objModulo = (StdBEModulo)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                sm = null;
+                objModulo = null;
             }
-            return sm;
+            return objModulo;
         }
 
         public int NumItens

@@ -31,7 +31,7 @@ namespace StdPlatBE100
         /// <summary>
         /// Defaults to an informative notification when Tipo is not set.
         /// </summary>
-        private StdBETipos.TipoNotificacao m_strTipo = StdBETipos.TipoNotificacao.TN_Info;
+        private StdBETipos.TipoNotificacao m_enuTipo = StdBETipos.TipoNotificacao.TN_Info;
         private Image m_imgCustomIcon;
 
         #endregion Variáveis Privadas
@@ -70,8 +70,8 @@ namespace StdPlatBE100
         /// </summary>
         public StdBETipos.TipoNotificacao Tipo
         {
-            get => m_strTipo;
-            set => m_strTipo = value;
+            get => m_enuTipo;
+            set => m_enuTipo = value;
         }
 
         /// <summary>

@@ -23,9 +23,9 @@ namespace StdPlatBE100
         private string m_strCampoF4 = "";
         private string m_strChaveAuditF4 = "";
         /// <summary>
-        /// ModalF4 is stored as text despite the bln prefix. The getter parses it back.
+        /// ModalF4 is stored as text. The getter parses it back.
         /// </summary>
-        private string m_blnModalF4 = "";
+        private string m_strModalF4 = "";
         private string m_strClausulaWhereF4 = "";
         private bool m_blnCampoNumericoF4 = false;
         private string m_strTabelaWhere = "";
@@ -44,7 +44,7 @@ namespace StdPlatBE100
             // Each new element gets its own Id, so an empty Id can only come from a later
             // assignment.
             m_strId = StdPlatBEFuncs.GetGUID(false);
-            m_blnModalF4 = false.ToString();
+            m_strModalF4 = false.ToString();
             m_blnMultiSeleccao = true;
             m_blnCampoNumericoF4 = false;
         }
@@ -134,11 +134,11 @@ namespace StdPlatBE100
                 // Accepts "True" or "False" text, or a number where any non-zero value means true.
                 // For example "-1" gives true and "0" gives false. Any other text throws
                 // FormatException.
-                return bool.TryParse(this.m_blnModalF4, out blnTmp) ? blnTmp : Convert.ToBoolean(double.Parse(this.m_blnModalF4));
+                return bool.TryParse(this.m_strModalF4, out blnTmp) ? blnTmp : Convert.ToBoolean(double.Parse(this.m_strModalF4));
             }
             set
             {
-                m_blnModalF4 = value.ToString();
+                m_strModalF4 = value.ToString();
             }
         }
 

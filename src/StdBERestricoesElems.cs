@@ -32,7 +32,7 @@ namespace StdPlatBE100
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)(m_colCol.Values.GetEnumerator());
+            return m_colCol.Values.GetEnumerator();
         }
 
         public int NumItens
@@ -77,7 +77,7 @@ namespace StdPlatBE100
             {
                 // Removal is by position only. A bad index or a string argument is ignored
                 // silently.
-                m_colCol.RemoveItem((object)(int)vntIndex);
+                m_colCol.RemoveItem((int)vntIndex);
             }
             catch
             {
@@ -95,7 +95,7 @@ namespace StdPlatBE100
             try
             {
                 objTmp = GetEdita(strNome);
-                funcExiste = objTmp != null ? true : false;
+                funcExiste = objTmp != null;
                 objTmp = null;
             }
             catch

@@ -29,7 +29,7 @@ namespace StdPlatBE100
         #region Métodos
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)(m_colCol.Values.GetEnumerator());
+            return m_colCol.Values.GetEnumerator();
         }
 
         public int NumItens
@@ -101,7 +101,7 @@ namespace StdPlatBE100
 
         public void Remove(object vntIndice)
         {
-            m_colCol.RemoveItem((object)vntIndice);
+            m_colCol.RemoveItem(vntIndice);
         }
 
         public void RemoveTodos()

@@ -33,7 +33,7 @@ namespace StdPlatBE100
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)(m_colCol.Values.GetEnumerator());
+            return m_colCol.Values.GetEnumerator();
         }
 
         public int NumItens
@@ -52,7 +52,7 @@ namespace StdPlatBE100
 
             try
             {
-                objValor = (StdBESBMenu)m_colCol.GetItem((object)vntIndice);
+                objValor = (StdBESBMenu)m_colCol.GetItem(vntIndice);
             }
             catch
             {
@@ -97,7 +97,7 @@ namespace StdPlatBE100
         public void Remove(object vntIndice)
         {
             // Removal is by int position only. A string Id throws; use RemoveId for that.
-            m_colCol.RemoveItem((object)(int)vntIndice);
+            m_colCol.RemoveItem((int)vntIndice);
         }
 
         public void RemoveId(string strId)

@@ -157,16 +157,16 @@ namespace StdPlatBE100
 
         public StdBEConfModulo GetEdita(object vntIndex)
         {
-            StdBEConfModulo scm = null;
+            StdBEConfModulo objModulo = null;
             try
             {
-                scm = (StdBEConfModulo)m_objCol.GetItem(vntIndex);
+                objModulo = (StdBEConfModulo)m_objCol.GetItem(vntIndex);
             }
             catch
             {
-                scm = null;
+                objModulo = null;
             }
-            return scm;
+            return objModulo;
         }
 
         public int NumItens

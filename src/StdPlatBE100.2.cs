@@ -459,7 +459,7 @@ namespace StdPlatBE100
                         XmlNode objAmbiente = null;
                         XmlAttribute objAtributo = null;
                         XmlNode objTexto = null;
-                        bool blnEcontrou = false;
+                        bool blnEncontrou = false;
                         string strNome = "";
 
                         if (mElementoNovo == null)
@@ -470,11 +470,10 @@ namespace StdPlatBE100
                         // A null key list means no key checks, and the entry is appended as it
                         // stands. AdicionaElemento must have been called first, or reading
                         // FirstChild below throws.
-                        foreach (string ki in mChaveLog ?? new string[0])
+                        foreach (string strChave in mChaveLog ?? new string[0])
                         {
-                                var strChave = ki;
                                 strNome = strChave.Trim().ToUpper();
-                                blnEcontrou = false;
+                                blnEncontrou = false;
 
                                 objAmbiente = mElementoNovo.FirstChild;
                                 // Every sibling is scanned without stopping at the first match. If
@@ -499,7 +498,7 @@ namespace StdPlatBE100
                                                         objAtributo.AppendChild(objTexto);
                                                         mElementoNovo.Attributes.SetNamedItem(objAtributo);
 
-                                                        blnEcontrou = true;
+                                                        blnEncontrou = true;
                                                 }
                                         }
                                         objAmbiente = objAmbiente.NextSibling;
@@ -507,9 +506,9 @@ namespace StdPlatBE100
                                 // One missing key field aborts the whole confirmation, and the
                                 // entry stays unattached. Attributes already copied for earlier
                                 // keys stay on the pending element.
-                                if (!blnEcontrou)
+                                if (!blnEncontrou)
                                 {
-                                        throw new Exception(((int)-2147221504).ToString() + ", StdCommunLE.clsBELogItem, Propriedade (Chave) '" + strNome + "' não encontrada");
+                                        throw new Exception(Microsoft.VisualBasic.Constants.vbObjectError.ToString() + ", StdCommunLE.clsBELogItem, Propriedade (Chave) '" + strNome + "' não encontrada");
                                 }
                         }
 

@@ -112,25 +112,24 @@ namespace StdPlatBE100
 		// ===========================================================================
 		//
         public StdBEPainelPerfil GetEdita(object vntIndex) {
-            StdBEPainelPerfil functionReturnValue = default(StdBEPainelPerfil);
+            StdBEPainelPerfil objElemento;
             try {
                 // Any failure in the lookup (unknown key, index out of range, wrong type) is
                 // swallowed and reported as null, so callers must test for null rather than catch.
-                functionReturnValue = (StdBEPainelPerfil)this.m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEPainelPerfil)this.m_objCol.GetItem(vntIndex);
             } catch {
-                functionReturnValue = null;
+                objElemento = null;
             }
 
-            return functionReturnValue;
+            return objElemento;
         }
 
 		public  int NumItens
 		{
 			get
 			{
-				// Count is read through the OrderedDictionary view of the collection, so it
-				// reflects every inserted entry, including inactive ones.
-				return ((System.Collections.Specialized.OrderedDictionary)m_objCol).Count;
+				// Count reflects every inserted entry, including inactive ones.
+				return m_objCol.Count;
 			}
 		}
 		//
@@ -141,19 +140,18 @@ namespace StdPlatBE100
 		public  System.Collections.IEnumerator GetEnumerator()
 		{
 			// Enumeration yields the stored elements in insertion order, not the keys.
-			return ((System.Collections.Specialized.OrderedDictionary)m_objCol).Values.GetEnumerator();
+			return m_objCol.Values.GetEnumerator();
 		}
-        public string BuildKey(string strIdAlerta, string strPerfil)
+        public string BuildKey(string strIdPainel, string strPerfil)
         {
             // Key combines panel and profile, e.g. panel "P1" with profile "Admin" gives
             // "[P1].[Admin]"; the same profile may therefore appear under different panels.
-            string BuildKey = "[" + strIdAlerta + "].[" + strPerfil + "]";
-            return BuildKey;
+            return "[" + strIdPainel + "].[" + strPerfil + "]";
         }
 		
 		public void  Insere(StdBEPainelPerfil objElemento)
 		{
-			((System.Collections.Specialized.OrderedDictionary)m_objCol).Add(BuildKey(objElemento.IdPainel, objElemento.Perfil), objElemento); 
+			m_objCol.Add(BuildKey(objElemento.IdPainel, objElemento.Perfil), objElemento); 
 		}
 
         /// <summary>
@@ -443,13 +441,9 @@ namespace StdPlatBE100
 		//
 		private string LayoutPorDefeito()
 		{
-			string LayoutPorDefeito = null;
-
 			// With the root constant this yields "<panel></panel>", an empty root element, so the
 			// layout is never an empty string on a new panel.
-			LayoutPorDefeito = "<" + C_XML_ELM_ROOT + "></" + C_XML_ELM_ROOT + ">";
-
-			return LayoutPorDefeito;
+			return "<" + C_XML_ELM_ROOT + "></" + C_XML_ELM_ROOT + ">";
 		}
 
 		//
@@ -490,23 +484,23 @@ namespace StdPlatBE100
 		// ===========================================================================
 		//
         public StdBEPainel GetEdita(object vntIndex) {
-            StdBEPainel functionReturnValue = default(StdBEPainel);
+            StdBEPainel objElemento;
             try {
                 // Lookups accept either the panel identifier or a position, and any failure
                 // returns null instead of throwing.
-                functionReturnValue = (StdBEPainel)this.m_objCol.GetItem(vntIndex);
+                objElemento = (StdBEPainel)this.m_objCol.GetItem(vntIndex);
             } catch {
-                functionReturnValue = null;
+                objElemento = null;
             }
 
-            return functionReturnValue;
+            return objElemento;
         }
 
 		public  int NumItens
 		{
 			get
 			{
-				return ((System.Collections.Specialized.OrderedDictionary)m_objCol).Count;
+				return m_objCol.Count;
 			}
 		}
 		//
@@ -516,12 +510,12 @@ namespace StdPlatBE100
 		//
 		public  System.Collections.IEnumerator GetEnumerator()
 		{
-			return ((System.Collections.Specialized.OrderedDictionary)m_objCol).Values.GetEnumerator();
+			return m_objCol.Values.GetEnumerator();
 		}
 		
 		public void  Insere(StdBEPainel objElemento)
 		{
-			((System.Collections.Specialized.OrderedDictionary)m_objCol).Add(objElemento.Id, objElemento); 
+			m_objCol.Add(objElemento.Id, objElemento); 
 		}
 		
 		public void  Remove(object vntIndex)

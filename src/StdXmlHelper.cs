@@ -69,23 +69,23 @@ namespace StdPlatBE100
         /// </summary>
         internal static string XmlGetElementAttributeValue(XmlElement objNode, string strAttribute)
         {
-            string functionReturnValue = "";
+            string strValor = "";
 
             try
             {
                 if (objNode == null)
                 {
-                    functionReturnValue = "";
-                    return functionReturnValue;
+                    strValor = "";
+                    return strValor;
                 }
-                functionReturnValue = Convert.ToString(objNode.GetAttribute(strAttribute));
+                strValor = objNode.GetAttribute(strAttribute);
             }
             catch
             {
-                functionReturnValue = "";
+                strValor = "";
             }
 
-            return functionReturnValue;
+            return strValor;
         }
 
         internal static void XmlAddElementAttribute(XmlElement objNode, string strAttribute, object vntValue)
