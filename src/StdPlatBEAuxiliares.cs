@@ -319,12 +319,12 @@ namespace StdPlatBE100
 		/// <summary>
 		/// Chave de um utilizador do painel
 		/// </summary>
-		/// <param name="strIdAlerta">IDPainel</param>
+		/// <param name="strIdPainel">IDPainel</param>
 		/// <param name="strUtilizador">Utilizador</param>
 		/// <returns>Key</returns>
-		public string BuildKey(string strIdAlerta, string strUtilizador)
+		public string BuildKey(string strIdPainel, string strUtilizador)
 		{
-			return "[" + strIdAlerta + "].[" + strUtilizador + "]";
+			return "[" + strIdPainel + "].[" + strUtilizador + "]";
 		}
 
 		/// <summary>
