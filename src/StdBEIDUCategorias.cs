@@ -1,6 +1,5 @@
 using Primavera.Platform.Collections;
 using System.Collections;
-using System.Collections.Specialized;
 using System.Reflection;
 using System.Xml;
 
